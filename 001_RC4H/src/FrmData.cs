@@ -1,0 +1,254 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Drawing.Text;
+using System.Threading;
+using System.IO;
+using System.IO.Ports;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+using NPOI.HSSF.UserModel;
+using NPOI.HSSF.Util;
+using NPOI.SS.UserModel;
+using iTextSharp.text.pdf;
+using iTextSharp.text;
+using iTextSharp.text.pdf.draw;
+using System.Security.Cryptography;
+using System.Drawing.Imaging;
+using Microsoft.VisualBasic;
+
+using System.ServiceProcess;
+using File = System.IO.File;
+using FormStartPosition = System.Windows.Forms.FormStartPosition;
+using Font = iTextSharp.text.Font;
+using Image = System.Drawing.Image;
+using Rectangle = System.Drawing.Rectangle;
+using Size = System.Drawing.Size;
+using Timer = System.Windows.Forms.Timer;
+
+namespace RC_4H
+{
+    public partial class FrmData : Form
+    {
+        private IContainer components;
+        private Timer timer2;
+        private Timer tim_Cruve;
+        private Timer timUSB;
+        private SplitContainer sc_bottom;
+        private TableLayoutPanel tlp_Form;
+        private SplitContainer sc_CruveBottom;
+        private Panel pnl_Tool;
+        private CheckBox C6;
+        private CheckBox C5;
+        private CheckBox C4;
+        private CheckBox C3;
+        private CheckBox C2;
+        private CheckBox C1;
+        private Panel panel3;
+        private Panel pnlSingle;
+        internal Label lb_AlarmStatusDown;
+        internal Label lb_AlarmStatusUp;
+        internal Label lb_TiggeredDown;
+        internal Label lb_TotalDown;
+        internal Label lb_AlarmEventDown;
+        internal Label lb_TiggeredUp;
+        internal Label lb_TotalTUP;
+        internal Label lb_AlarmEventUp;
+        private Label lb_Title7;
+        private Label lb_Title6;
+        private Label lb_Title5;
+        private Label lb_Title4;
+        private Label lb_Title3;
+        private Label lbl_line3;
+        private Label lb_Title2;
+        private Label lbl_line2;
+        private Label lb_Title1;
+        private Label lbl_line1;
+        internal Label lb_StopModeV;
+        internal Label lb_StopMode;
+        private Label Lb_SerialV;
+        internal Label Lb_AlarmDelayV;
+        internal Label Lb_AlarmDelay;
+        internal Label Lb_CycleV;
+        internal Label Lb_Cycle;
+        internal Label Lb_AlarmModeV;
+        internal Label Lb_AlarmMode;
+        internal Label Lb_ElapsedTiemV;
+        internal Label Lb_ElapsedTiem;
+        internal Label Lb_TemUnitV;
+        internal Label Lb_TemUnit;
+        internal Label Lb_LimtDownVT;
+        internal Label Lb_LimtDownT;
+        internal Label Lb_LimtUpVT;
+        internal Label Lb_LimtUpT;
+        internal Label Lb_EndV;
+        internal Label Lb_End;
+        internal Label Lb_BeginV;
+        internal Label Lb_Begin;
+        internal Label Lb_MinVT;
+        internal Label Lb_MinT;
+        internal Label Lb_MaxVT;
+        internal Label Lb_MaxT;
+        internal Label Lb_AverageVT;
+        internal Label Lb_AverageT;
+        internal Label Lb_DataSumV;
+        internal Label Lb_DataSum;
+        internal Label Lb_IntervalV;
+        internal Label Lb_Interval;
+        internal Label Lb_StartDelayV;
+        internal Label Lb_StartDelay;
+        internal Label Lb_Serial;
+        internal Label lb_MTKV;
+        internal Label lb_MTK;
+        private Panel pnl_LeftTool;
+        private PictureBox picUpLoad;
+        private PictureBox picNext;
+        private PictureBox picLast;
+        private PictureBox picSuggest;
+        private PictureBox picDetail;
+        private PictureBox picPdf;
+        private PictureBox picExcel;
+        private PictureBox picInquery;
+        private Panel pnl_Title;
+        private PictureBox picClose;
+        private PictureBox picMinimize;
+        private SplitContainer sc_Curve;
+        private PictureBox picCurve;
+        private PictureBox pic_CurveTool5;
+        private PictureBox pic_CurveTool4;
+        private PictureBox pic_CurveTool3;
+        private PictureBox pic_CurveTool2;
+        private PictureBox pic_CurveTool1;
+        private PictureBox pic_Belsavia;
+        private Button btn_Log1;
+        private Button btn_Log6;
+        private Button btn_Log5;
+        private Button btn_Log4;
+        private Button btn_Log3;
+        private Button btn_Log2;
+        private Button btn_SpecialEvent;
+        private Panel pnlMultiplex;
+        private Label lblLine4;
+        internal Label lb_staMinTime;
+        internal Label lb_staMinTName;
+        internal Label lb_staMaxTime;
+        internal Label lb_Title9;
+        internal Label lb_staMaxTName;
+        internal Label lb_Title8;
+        internal Label lb_statisticalMinV;
+        internal Label lb_statisticalMinT;
+        internal Label lb_statisticalMaxV;
+        internal Label lb_statisticalMaxT;
+        internal Label lb_statisticalAverageV;
+        internal Label lb_statisticalAverageT;
+        private bool dgvfresh;
+        /// <summary>
+        /// A single static reference to the form. Anything that reads it must allow for null before
+        /// the form has been assigned.
+        /// </summary>
+        public static FrmData instance = null;
+        public Graphics graph_pic = null;
+        public Graphics graph_Curve = null;
+        public Graphics graph_Frame = null;
+        /// <summary>
+        /// This bitmap is paired with graph_Curve. If the bitmap is replaced, the Graphics must be
+        /// recreated and the old one disposed first.
+        /// </summary>
+        private Bitmap bmp_Curve = null;
+        /// <summary>
+        /// This bitmap is paired with graph_Frame in the same way as bmp_Curve.
+        /// </summary>
+        private Bitmap bmp_Frame = null;
+        private int cur_x;
+        private DateTime p_m_time;
+        private float p_m_Y;
+        /// <summary>
+        /// Spacing used to turn readings into screen pixels on the X and Y axes. A value of zero
+        /// would squash every point onto one line.
+        /// </summary>
+        private float x_invertal;
+        private float y_invertal;
+
+        private DateTime p_m_time_nat;
+        private float p_m_wendu_nat;
+        /// <summary>
+        /// These values are kept apart from x_invertal and y_invertal, so the second scale can be
+        /// changed without moving the first.
+        /// </summary>
+        private float x_jiange_nat;
+        private float y_jiange_nat;
+        private bool Pic_Load;
+        private float XScaleValue;
+        private float XWidth;
+        public float linesPerPage;
+
+        private int x_record_count;
+        private DateTime x_min_Time;
+        private DateTime x_max_Time;
+        /// <summary>
+        /// The shortest gap between readings. It is used together with x_min_Time, x_max_Time and
+        /// x_record_count to size the time axis.
+        /// </summary>
+        private int x_Min_Interval;
+
+        //是否加载模式对话框
+        private bool frmdataload = false;
+        public string FirstDTTempUnit;
+        //筛选列表使用--2024-01-25
+        private bool isFilter = false;
+        //采用实时数据使用
+        int immediateX, immediateY;
+        //是否绘制采用实时数据
+        private bool DrawTem = false;
+        public FrmProgress frmPro; //进度条窗口
+        /// <summary>
+        /// Holds the progress delegate as a field so it stays alive while frmPro reports progress
+        /// through it.
+        /// </summary>
+        private delProcess ad;
+
+        private RC12.FrmDataSelect frmselect;
+        private RC12.FrmDetailedData frmDetailData;
+        private RC12.FrmFeedback frmFeedback;
+
+        private string drawImmediatelyValue;
+
+        /// <summary>
+        /// One flag for each Log button. Each flag decides whether that series is drawn.
+        /// </summary>
+        private bool drawLog1, drawLog2, drawLog3, drawLog4, drawLog5, drawLog6;
+        /// <summary>
+        /// The point where the mouse went down, kept so later mouse moves can be measured from it.
+        /// </summary>
+        private Point downPoint;
+        private bool noStartDev;
+
+        /// <summary>
+        /// Declares the GDI bit-block transfer from gdi32.dll. The return value is true on success,
+        /// and dwRop picks the raster operation that combines source and destination pixels.
+        /// </summary>
+        [DllImport("gdi32.dll")]
+        private static extern bool BitBlt(System.IntPtr hdcDest, int nXDest, int nYDest, int nWidth,int nHeight, System.IntPtr hdcSrc, int nXSrc, int nYSrc, int dwRop);
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            // The designer creates components lazily, so it stays null when no container-owned
+            // component such as a Timer was added. Skip the call in that case.
+            if (disposing && (components != null))
+            {
+                // This disposes the timers and any other component registered with the container,
+                // so their ticks stop firing once the form is gone.
+                components.Dispose();
+            }
+            // Always call the base class, even when disposing is false, so the window handle and
+            // the controls are released.
+            base.Dispose(disposing);
+        }
+    }
+}
