@@ -226,11 +226,300 @@ namespace RC_4H
         private bool noStartDev;
 
         /// <summary>
+        /// Display modes of the curve: temperature and humidity, temperature, humidity.
+        /// </summary>
+        private RadioButton rad1, rad2, rad3;
+        /// <summary>
+        /// Legend pens of the temperature and humidity curves.
+        /// </summary>
+        private Pen LineT, LineH;
+        /// <summary>
+        /// The dashed grid pen and the alarm limit line pens.
+        /// </summary>
+        private Pen pen_xuxian = new Pen(Color.LightGray, 1f);
+        private Pen pen_AlarmLineUP, pen_AlarmLineDown;
+        private Color backColor = Color.White;
+        /// <summary>
+        /// Whether the cursor line is shown, and the read-out of the record under it.
+        /// </summary>
+        private bool pic_line;
+        private string immediateNum = string.Empty;
+        private string immediateTem = string.Empty;
+        private string immediateTime = string.Empty;
+        private System.Globalization.DateTimeFormatInfo dtfi = System.Globalization.DateTimeFormatInfo.InvariantInfo;
+        private bool drawSpecialEvent;
+
+        /// <summary>
         /// Declares the GDI bit-block transfer from gdi32.dll. The return value is true on success,
         /// and dwRop picks the raster operation that combines source and destination pixels.
         /// </summary>
         [DllImport("gdi32.dll")]
         private static extern bool BitBlt(System.IntPtr hdcDest, int nXDest, int nYDest, int nWidth,int nHeight, System.IntPtr hdcSrc, int nXSrc, int nYSrc, int dwRop);
+
+        public FrmData()
+        {
+            InitializeComponent();
+            rad1 = new RadioButton();
+            rad2 = new RadioButton();
+            rad3 = new RadioButton();
+            rad1.Text = Language.LNG_Temperature + "/" + Language.LNG_Humidity;
+            rad2.Text = Language.LNG_Temperature;
+            rad3.Text = Language.LNG_Humidity;
+            rad1.Checked = true;
+            int x = 480;
+            foreach (RadioButton rb in new RadioButton[] { rad1, rad2, rad3 })
+            {
+                rb.AutoSize = true;
+                rb.Location = new Point(x, 6);
+                rb.CheckedChanged += new EventHandler(rb_CheckedChanged);
+                pnl_Tool.Controls.Add(rb);
+                rb.BringToFront();
+                x += rb.PreferredSize.Width + 4;
+            }
+        }
+
+        #region 主窗口
+        private void FrmData_Load(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void FrmData_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void FrmData_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void pnl_Title_MouseDown(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void pnl_Title_MouseMove(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picClose_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picMinimize_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picUpLoad_MouseDown(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picUpLoad_MouseUp(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picInquery_MouseDown(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picInquery_MouseUp(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picExcel_MouseDown(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picExcel_MouseUp(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picPdf_MouseDown(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picPdf_MouseUp(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picDetail_MouseDown(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picDetail_MouseUp(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picSuggest_MouseDown(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picSuggest_MouseUp(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picLast_MouseDown(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picLast_MouseUp(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picNext_MouseDown(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picNext_MouseUp(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void pic_CurveTool1_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void pic_CurveTool2_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void pic_CurveTool3_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void pic_CurveTool4_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void pic_CurveTool5_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picCurve_MouseClick(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picCurve_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picCurve_MouseDown(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picCurve_MouseMove(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void picCurve_MouseUp(object sender, MouseEventArgs e)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        public static void dataEvent(int x)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void InitializeDGV(int i)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        private void report(int key)
+        {
+            throw new NotImplementedException("window");
+        }
+
+        #endregion
+
+        #region 记录器
+        /// <summary>
+        /// The command that asks the logger for its parameter block.
+        /// </summary>
+        private byte[] ReadParameter = new byte[0];
+
+        private void picUpLoad_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("logger");
+        }
+
+        #endregion
+
+        #region 参数设置
+        private void picLast_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("parameters");
+        }
+
+        #endregion
+
+        #region 数据查询
+        private void picInquery_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("saved-data");
+        }
+
+        private void picDetail_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("saved-data");
+        }
+
+        #endregion
+
+        #region 导出
+        private void picExcel_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("export");
+        }
+
+        private void picPdf_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("export");
+        }
+
+        #endregion
+
+        #region 系统设置
+        private void picNext_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("settings");
+        }
+
+        private void picSuggest_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("settings");
+        }
+
+        #endregion
 
         /// <summary>
         /// 清理所有正在使用的资源。

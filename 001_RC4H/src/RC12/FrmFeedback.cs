@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace RC12
+{
+    public partial class FrmFeedback : Form
+    {
+        public FrmFeedback()
+        {
+            throw new NotImplementedException("settings");
+        }
+    }
+}
