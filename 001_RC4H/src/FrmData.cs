@@ -459,6 +459,16 @@ namespace RC_4H
             throw new NotImplementedException("window");
         }
 
+        /// <summary>
+        /// The one place that shows what was loaded into Communal.DicInformation (upload or
+        /// query): turns drawLog1..n on for the loaded loggers, shows their buttons and has the
+        /// curve and the summary drawn.
+        /// </summary>
+        private void showLoadedData()
+        {
+            throw new NotImplementedException("window");
+        }
+
         #endregion
 
         #region 记录器

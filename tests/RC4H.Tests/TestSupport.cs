@@ -53,3 +53,48 @@ namespace RC4H.Tests
         }
     }
 }
+
+namespace RC4H.Tests
+{
+    using System.Collections.Generic;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Answers the modal dialogs (message boxes) that the program's own code shows while a test
+    /// runs, and keeps their texts, so that no test waits on a dialog.
+    /// </summary>
+    sealed class DialogAnswerer : IDisposable
+    {
+        public readonly List<string> Texts = new List<string>();
+        private readonly Timer timer = new Timer();
+
+        public DialogAnswerer(DialogResult answer)
+        {
+            timer.Interval = 20;
+            timer.Tick += delegate
+            {
+                List<Form> open = new List<Form>();
+                foreach (Form f in Application.OpenForms)
+                {
+                    open.Add(f);
+                }
+                foreach (Form f in open)
+                {
+                    if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                    {
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        Texts.Add(text == null ? f.Text : (string)text.GetValue(f));
+                        f.DialogResult = answer;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+}
