@@ -495,12 +495,23 @@ namespace RC_4H
         #region 数据查询
         private void picInquery_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("saved-data");
+            frmselect = new RC12.FrmDataSelect();
+            if (frmselect.ShowDialog() == DialogResult.OK)
+            {
+                dataTableLoad(frmselect.DataNames);
+                showLoadedData();
+            }
         }
 
         private void picDetail_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("saved-data");
+            if (Communal.DicInformation.Count == 0)
+            {
+                MessageBox.Show(Language.LNG_NoData);
+                return;
+            }
+            frmDetailData = new RC12.FrmDetailedData();
+            frmDetailData.ShowDialog();
         }
 
         #endregion
@@ -521,12 +532,20 @@ namespace RC_4H
         #region 系统设置
         private void picNext_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("settings");
+            frmEmailSet frmSet = new frmEmailSet();
+            frmSet.frmdata = this;
+            frmSet.ShowDialog();
+            // A new date or time format shows in the summary and on the time axis.
+            if (Communal.DicInformation.Count > 0)
+            {
+                dgvfresh = true;
+            }
         }
 
         private void picSuggest_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("settings");
+            frmFeedback = new RC12.FrmFeedback();
+            frmFeedback.ShowDialog();
         }
 
         #endregion

@@ -23,6 +23,7 @@ namespace RC_4H
         public static string LNG_Clock = "Clock";
         public static string LNG_ClockOfDataLogger = "Set Clock";
         public static string LNG_Curve = "Curve";
+        public static string LNG_DataSelect = "Saved Data";
         public static string LNG_DataSum = "Records";
         public static string LNG_DateFormat = "Date Format";
         public static string LNG_DateFormatErr = "The date or time format is not valid.";
@@ -36,12 +37,14 @@ namespace RC_4H
         public static string LNG_Delete = "Delete";
         public static string LNG_DeleteSure = "Delete the selected items?";
         public static string LNG_DeleteSureDB = "Delete the saved data?";
+        public static string LNG_DetailedData = "Detailed Data";
         public static string LNG_EAddressError = "The e-mail address is not valid.";
         public static string LNG_EmailParameterSet = "E-mail Settings";
         public static string LNG_EmailPrompt = "Enter the recipient's e-mail address";
         public static string LNG_EndTime = "End Time";
         public static string LNG_Exit = "Exit";
         public static string LNG_ExpectedStopTime = "Expected Stop Time";
+        public static string LNG_Feedback = "Feedback";
         public static string LNG_HMS = "H:M:S";
         public static string LNG_Hour = "Hour";
         public static string LNG_Humidity = "Humidity";
@@ -57,11 +60,13 @@ namespace RC_4H
         public static string LNG_Max = "Max";
         public static string LNG_MaximumAddress = "At most three recipients can be chosen.";
         public static string LNG_MaximumC = "Maximum";
+        public static string LNG_MaximumData = "At most six uploads can be chosen.";
         public static string LNG_Min = "Min";
         public static string LNG_MinimumC = "Minimum";
         public static string LNG_Minute = "Minute";
         public static string LNG_Model = "Model";
         public static string LNG_ModelPassword = "Model";
+        public static string LNG_NoData = "No data is loaded.";
         public static string LNG_NoRecipient = "Choose at least one recipient.";
         public static string LNG_NoStart = "Not Started";
         public static string LNG_NotStopped = "Not Stopped";
@@ -105,6 +110,7 @@ namespace RC_4H
         public static string LNG_StationNo = "Station No.";
         public static string LNG_Stop = "Stopped";
         public static string LNG_StopByButton = "Stop by Button";
+        public static string LNG_SuggestionEmpty = "Write a suggestion first.";
         public static string LNG_Synchronous = "The clock synchronization setting could not be saved.";
         public static string LNG_SystemSet = "System Settings";
         public static string LNG_TemUnit = "Temperature Unit";
