@@ -1,0 +1,129 @@
+using System;
+using System.Data;
+using System.Data.SqlServerCe;
+using System.Windows.Forms;
+using RC12;
+using RC_4H;
+using Xunit;
+
+namespace RC4H.Tests
+{
+    public class SavedDataTests
+    {
+        static readonly DateTime Start = new DateTime(2024, 5, 6, 7, 8, 9);
+
+        /// <summary>
+        /// Stores an upload as the upload does: its record table by saveDB, its Parameter row by
+        /// writeParameterDT.
+        /// </summary>
+        static void SaveUpload(FrmData frm, string name, params float[] temps)
+        {
+            Communal.WriteDT("create table [" + name + "] (id int, time datetime, temp real, hum real, mark bit)");
+            DataTable dt = new DataTable();
+            dt.Columns.Add("id", typeof(int));
+            dt.Columns.Add("time", typeof(DateTime));
+            dt.Columns.Add("temp", typeof(float));
+            dt.Columns.Add("hum", typeof(float));
+            dt.Columns.Add("mark", typeof(bool));
+            for (int i = 0; i < temps.Length; i++)
+            {
+                dt.Rows.Add(i + 1, Start.AddMinutes(i), temps[i], 50f, false);
+            }
+            TestSupport.Call(frm, "saveDB", dt, new SqlCeDataAdapter(), name);
+            RC12Parameter para = new RC12Parameter();
+            para.SerialNum = "1001";
+            para.TemType = "°C";
+            para.StartTime = Start;
+            para.StopModel = "Stop";
+            TestSupport.Call(frm, "writeParameterDT", name, para);
+        }
+
+        [Fact]
+        public void TwoChosenUploadsAreLoadedWithTheirRecords()
+        {
+            TestSupport.FreshDatabase();
+            using (FrmData frm = new FrmData())
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                SaveUpload(frm, "Up1", 20f, 21f);
+                SaveUpload(frm, "Up2", 22f);
+                SaveUpload(frm, "Up3", 23f);
+                using (FrmDataSelect select = new FrmDataSelect())
+                {
+                    select.Show();
+                    select.clstData.SetItemChecked(0, true);
+                    select.clstData.SetItemChecked(2, true);
+                    TestSupport.Call(select, "btnOK_Click", select.btnOK, EventArgs.Empty);
+                    Assert.Equal(DialogResult.OK, select.DialogResult);
+                    TestSupport.Call(frm, "dataTableLoad", select.DataNames);
+                }
+                Assert.Empty(answerer.Texts);
+            }
+            Assert.Equal(2, Communal.DicInformation.Count);
+            Assert.Equal(2, Communal.DicInformation[0].RecordDT.Rows.Count);
+            Assert.Equal(23f, (float)Communal.DicInformation[1].RecordDT.Rows[0]["temp"]);
+        }
+
+        [Fact]
+        public void SeventhChoiceIsRefused()
+        {
+            TestSupport.FreshDatabase();
+            using (FrmData frm = new FrmData())
+            using (FrmDataSelect select = new FrmDataSelect())
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                for (int i = 1; i <= 7; i++)
+                {
+                    SaveUpload(frm, "Up" + i, 20f);
+                }
+                select.Show();
+                for (int i = 0; i < 7; i++)
+                {
+                    select.clstData.SetItemChecked(i, true);
+                }
+                Assert.Equal(6, select.clstData.CheckedItems.Count);
+                Assert.False(select.clstData.GetItemChecked(6));
+                Assert.Equal(new[] { Language.LNG_MaximumData }, answerer.Texts);
+            }
+        }
+
+        [Fact]
+        public void DetailedDataListsTheShownLoggersRecordsInOrder()
+        {
+            Communal.DicInformation.Clear();
+            using (FrmData frm = new FrmData())
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                TestSupport.Call(frm, "picDetail_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { Language.LNG_NoData }, answerer.Texts);
+            }
+
+            DataTable dt = new DataTable();
+            dt.Columns.Add("id", typeof(int));
+            dt.Columns.Add("time", typeof(DateTime));
+            dt.Columns.Add("temp", typeof(float));
+            dt.Columns.Add("hum", typeof(float));
+            dt.Columns.Add("mark", typeof(bool));
+            dt.Rows.Add(1, Start, 20.5f, 40f, false);
+            dt.Rows.Add(2, Start.AddMinutes(5), 21.5f, DBNull.Value, true);
+            Communal.DicInformation[0] = new RC12Parameter();
+            Communal.DicInformation[1] = new RC12Parameter();
+            Communal.DicInformation[1].RecordDT = dt;
+            Communal.frmDataSelectdDgv = 1;
+            Communal.datetype = "dd/MM/yyyy";
+            Communal.timetype = "HH:mm";
+            using (FrmDetailedData detail = new FrmDetailedData())
+            {
+                detail.Show();
+                Assert.Equal(2, detail.dgvData.Rows.Count);
+                Assert.Equal(2, detail.dgvData.Rows[1].Cells[0].Value);
+                Assert.Equal("06/05/2024 07:13", detail.dgvData.Rows[1].Cells[1].Value);
+                Assert.Equal(21.5f, detail.dgvData.Rows[1].Cells[2].Value);
+                Assert.Equal(true, detail.dgvData.Rows[1].Cells[4].Value);
+            }
+            Communal.datetype = "yyyy-MM-dd";
+            Communal.timetype = "HH:mm:ss";
+            Communal.frmDataSelectdDgv = 0;
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using RC12;
+using RC_4H;
+using Xunit;
+
+namespace RC4H.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void CustomDateFormatIsStoredAndUsedByTheNextSummaryAndARefusedOneIsNot()
+        {
+            TestSupport.FreshDatabase();
+            using (frmEmailSet set = new frmEmailSet())
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                set.Show();
+                set.rbtnDDefine.Checked = true;
+                set.txtDDdfine.Text = "abc";
+                TestSupport.Call(set, "button1_Click", null, EventArgs.Empty);
+                Assert.Equal("yyyy-MM-dd", Communal.datetype);
+                set.txtDDdfine.Text = "dd/MM/yyyy";
+                TestSupport.Call(set, "button1_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { Language.LNG_DateFormatErr, Language.LNG_SaveSuccess }, answerer.Texts);
+            }
+            DataTable cs = new DataTable();
+            Communal.ReadDT_ADP("select DateType from CS where num=1", cs);
+            Assert.Equal("dd/MM/yyyy", cs.Rows[0][0].ToString().Trim());
+
+            DataTable dt = new DataTable();
+            dt.Columns.Add("id", typeof(int));
+            dt.Columns.Add("time", typeof(DateTime));
+            dt.Columns.Add("temp", typeof(float));
+            dt.Columns.Add("mark", typeof(bool));
+            dt.Rows.Add(1, new DateTime(2024, 5, 6, 7, 8, 9), 20.5f, false);
+            RC12Parameter para = new RC12Parameter();
+            para.RecordDT = dt;
+            para.Int_dataCount = 1;
+            Communal.DicInformation[0] = para;
+            using (FrmData frm = new FrmData())
+            {
+                frm.writeArray(0);
+            }
+            Assert.Equal("06/05/2024 07:08:09", Communal.dgArray[0, 1]);
+            Communal.DicInformation.Clear();
+            Communal.datetype = "yyyy-MM-dd";
+        }
+
+        [Fact]
+        public void SuggestionIsAppendedToFeedbackTxtAndAnEmptyOneIsRefused()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rc4h-" + Guid.NewGuid().ToString("N") + ".txt");
+            FrmFeedback.FeedbackFile = file;
+            using (FrmFeedback feedback = new FrmFeedback())
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                feedback.Show();
+                feedback.txtSuggest.Text = "  ";
+                TestSupport.Call(feedback, "btnSave_Click", null, EventArgs.Empty);
+                Assert.False(File.Exists(file));
+                feedback.txtSuggest.Text = "More colours";
+                TestSupport.Call(feedback, "btnSave_Click", null, EventArgs.Empty);
+                feedback.txtSuggest.Text = "Bigger font";
+                TestSupport.Call(feedback, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { Language.LNG_SuggestionEmpty, Language.LNG_SaveSuccess, Language.LNG_SaveSuccess }, answerer.Texts);
+            }
+            string text = File.ReadAllText(file);
+            Assert.Contains(DateTime.Now.ToString("yyyy-MM-dd"), text);
+            Assert.True(text.IndexOf("More colours") < text.IndexOf("Bigger font"));
+        }
+    }
+}
