@@ -902,10 +902,9 @@ namespace RC_4H
 
         /// <summary>
         /// Mean kinetic temperature from column 5 of every row, with a fixed activation term of
-        /// 10000 K and the Kelvin offset 273.1. MKT = 10000 / -ln(mean(exp(-10000 / (t + 273.1)))).
-        /// Example: rows at 20 and 30 °C give exp terms of about 1.63e-15 and 4.60e-15. Their mean
-        /// is 3.12e-15, -ln of that is 33.40, and 10000 / 33.40 ≈ 299.4 K. The value is returned in
-        /// Kelvin, not converted back to Celsius.
+        /// 10000 K and the Kelvin offset 273.1. MKT = 10000 / -ln(mean(exp(-10000 / (t + 273.1)))) - 273.1.
+        /// Example: rows at 20 and 30 °C give exp terms of about 1.52e-15 and 4.69e-15. Their mean
+        /// is 3.11e-15, -ln of that is 33.40, and 10000 / 33.40 ≈ 299.4 K, returned as 26.3 °C.
         /// </summary>
         private double getMTK(DataGridView DGV)
         {
@@ -922,7 +921,7 @@ namespace RC_4H
             // through, so an empty grid returns NaN instead of throwing.
             tmupplus = tmupplus / DGV.RowCount;   //总温度除以条数
             tmupdevide = -System.Math.Log(tmupplus);   //求负对数
-            mtkvale = 10000 / tmupdevide;      //被除数除以除数
+            mtkvale = 10000 / tmupdevide - 273.1;      //被除数除以除数，开氏温度转回摄氏温度
             return System.Math.Round(mtkvale, 1);  //四舍五入  返回一位小数
         }
 

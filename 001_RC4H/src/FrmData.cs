@@ -451,7 +451,78 @@ namespace RC_4H
 
         private void InitializeDGV(int i)
         {
-            throw new NotImplementedException("window");
+            RC12.RC12Parameter para = Communal.DicInformation[i];
+            // The grid holds the records with the temperature in column 5, where getMTK reads it.
+            DataGridView dgv = new DataGridView();
+            dgv.AllowUserToAddRows = false;
+            foreach (string name in new string[] { "id", "date", "time", "hum", "mark", "temp" })
+            {
+                dgv.Columns.Add(name, name);
+            }
+            double sum = 0;
+            int upCount = 0, downCount = 0;
+            bool inUp = false, inDown = false;
+            para.AlarmEventUp = 0;
+            para.AlarmEventDown = 0;
+            para.FirstTiggeredUp = string.Empty;
+            para.FirstTiggeredDown = string.Empty;
+            for (int k = 0; k < para.RecordDT.Rows.Count; k++)
+            {
+                System.Data.DataRow r = para.RecordDT.Rows[k];
+                float temp = Convert.ToSingle(r["temp"]);
+                DateTime time = (DateTime)r["time"];
+                dgv.Rows.Add(r["id"], time.ToString(Communal.datetype, dtfi), time.ToString(Communal.timetype, dtfi), r["hum"], r["mark"], temp);
+                if (k == 0)
+                {
+                    para.Dt_beginTime = time;
+                }
+                para.Dt_endTime = time;
+                if (k == 0 || temp > para.Sgl_maxT)
+                {
+                    para.Sgl_maxT = temp;
+                    para.MaxVTime = time;
+                    para.MaxRow = dgv.Rows[k];
+                }
+                if (k == 0 || temp < para.Sgl_minT)
+                {
+                    para.Sgl_minT = temp;
+                    para.MinVTime = time;
+                    para.MinRow = dgv.Rows[k];
+                }
+                sum += temp;
+                // An alarm event is a run of readings at or past the limit; it counts when the run starts.
+                if (temp >= para.UplimitT && !inUp)
+                {
+                    para.AlarmEventUp++;
+                    if (para.AlarmEventUp == 1)
+                    {
+                        para.FirstTiggeredUp = time.ToString(Communal.datetype + " " + Communal.timetype, dtfi);
+                    }
+                }
+                inUp = temp >= para.UplimitT;
+                upCount += inUp ? 1 : 0;
+                if (temp <= para.DownlimitT && !inDown)
+                {
+                    para.AlarmEventDown++;
+                    if (para.AlarmEventDown == 1)
+                    {
+                        para.FirstTiggeredDown = time.ToString(Communal.datetype + " " + Communal.timetype, dtfi);
+                    }
+                }
+                inDown = temp <= para.DownlimitT;
+                downCount += inDown ? 1 : 0;
+            }
+            para.Int_dataCount = para.RecordDT.Rows.Count;
+            para.Sgl_averageT = (float)Math.Round(sum / para.Int_dataCount, 1);
+            // Each reading in alarm stands for one record interval (minutes) of alarm time.
+            para.TotalTimeUP = TimeSpan.FromSeconds(upCount * para.Interval * 60).ToString();
+            para.TotalTimeDown = TimeSpan.FromSeconds(downCount * para.Interval * 60).ToString();
+            para.AlarmStatusUp = para.AlarmEventUp > 0 ? Language.LNG_Alarmed : Language.LNG_Normal;
+            para.AlarmStatusDown = para.AlarmEventDown > 0 ? Language.LNG_Alarmed : Language.LNG_Normal;
+            para.MKT = getMTK(dgv);
+            Button btn = new Button[] { btn_Log1, btn_Log2, btn_Log3, btn_Log4, btn_Log5, btn_Log6 }[i];
+            btn.Text = para.ProduceCode + para.SerialNum;
+            btn.Visible = true;
         }
 
         private void report(int key)
@@ -466,7 +537,45 @@ namespace RC_4H
         /// </summary>
         private void showLoadedData()
         {
-            throw new NotImplementedException("window");
+            int n = Communal.DicInformation.Count;
+            drawLog1 = n > 0;
+            drawLog2 = n > 1;
+            drawLog3 = n > 2;
+            drawLog4 = n > 3;
+            drawLog5 = n > 4;
+            drawLog6 = n > 5;
+            Communal.curveState1 = n > 0 ? 1 : 0;
+            Communal.curveState2 = n > 1 ? 1 : 0;
+            Communal.curveState3 = n > 2 ? 1 : 0;
+            Communal.curveState4 = n > 3 ? 1 : 0;
+            Communal.curveState5 = n > 4 ? 1 : 0;
+            Communal.curveState6 = n > 5 ? 1 : 0;
+            Button[] btns = { btn_Log1, btn_Log2, btn_Log3, btn_Log4, btn_Log5, btn_Log6 };
+            for (int k = 0; k < btns.Length; k++)
+            {
+                btns[k].Visible = k < n;
+            }
+            // Special events are drawn only when a single logger is shown.
+            btn_SpecialEvent.Visible = n == 1;
+            colourLogButtons();
+            getCruveParamete(1);
+            dgvfresh = true;
+        }
+
+        /// <summary>
+        /// Colours the log buttons and the special-event button as chk_CheckedChanged does: the
+        /// curve colour when shown, the plain button colours when not.
+        /// </summary>
+        private void colourLogButtons()
+        {
+            Button[] btns = { btn_Log1, btn_Log2, btn_Log3, btn_Log4, btn_Log5, btn_Log6, btn_SpecialEvent };
+            bool[] shown = { drawLog1, drawLog2, drawLog3, drawLog4, drawLog5, drawLog6, drawSpecialEvent };
+            Color[] colors = { Communal.Curve1_color, Communal.Curve2_color, Communal.Curve3_color, Communal.Curve4_color, Communal.Curve5_color, Communal.Curve6_color, Communal.SpecialEvent_color };
+            for (int k = 0; k < btns.Length; k++)
+            {
+                btns[k].ForeColor = shown[k] ? SystemColors.ControlLight : SystemColors.ControlText;
+                btns[k].BackColor = shown[k] ? colors[k] : SystemColors.Control;
+            }
         }
 
         #endregion

@@ -10,11 +10,13 @@ namespace RC_4H
         public static string LNG_ADD = "Add";
         public static string LNG_ActualStopTime = "Actual Stop Time";
         public static string LNG_Alarm = "Humidity Alarm";
+        public static string LNG_AlarmDelay = "Alarm Delay";
         public static string LNG_AlarmLineColor = "Alarm Line";
         public static string LNG_AlarmLowerLimit = "Alarm Lower Limit";
         public static string LNG_AlarmSetting = "Alarm Setting";
         public static string LNG_AlarmTColor = "Temperature Alarm";
         public static string LNG_AlarmUpperLimit = "Alarm Upper Limit";
+        public static string LNG_Alarmed = "Alarm";
         public static string LNG_Attachment = "Attachment";
         public static string LNG_AutoSet = "Upload automatically";
         public static string LNG_Average = "Average";
@@ -23,6 +25,7 @@ namespace RC_4H
         public static string LNG_Clock = "Clock";
         public static string LNG_ClockOfDataLogger = "Set Clock";
         public static string LNG_Curve = "Curve";
+        public static string LNG_Cycle = "Cycle";
         public static string LNG_DataSum = "Records";
         public static string LNG_DateFormat = "Date Format";
         public static string LNG_DateFormatErr = "The date or time format is not valid.";
@@ -54,6 +57,7 @@ namespace RC_4H
         public static string LNG_LimitMin = " limit may not be below ";
         public static string LNG_LoggerNameT = "Temperature Data Logger";
         public static string LNG_LowerLimit = "Lower Limit";
+        public static string LNG_MKT = "MKT";
         public static string LNG_Max = "Max";
         public static string LNG_MaximumAddress = "At most three recipients can be chosen.";
         public static string LNG_MaximumC = "Maximum";
@@ -64,6 +68,7 @@ namespace RC_4H
         public static string LNG_ModelPassword = "Model";
         public static string LNG_NoRecipient = "Choose at least one recipient.";
         public static string LNG_NoStart = "Not Started";
+        public static string LNG_Normal = "Normal";
         public static string LNG_NotStopped = "Not Stopped";
         public static string LNG_Number = "Serial Number";
         public static string LNG_Over = "Over";
