@@ -223,6 +223,10 @@ namespace RC_4H
         /// The point where the mouse went down, kept so later mouse moves can be measured from it.
         /// </summary>
         private Point downPoint;
+        /// <summary>
+        /// Drag mode of the curve (tool 5): the mouse moves the view instead of the cursor line.
+        /// </summary>
+        private bool dragMode;
         private bool noStartDev;
 
         /// <summary>
@@ -259,6 +263,10 @@ namespace RC_4H
         public FrmData()
         {
             InitializeComponent();
+            foreach (Button btn in new Button[] { btn_Log1, btn_Log2, btn_Log3, btn_Log4, btn_Log5, btn_Log6, btn_SpecialEvent })
+            {
+                btn.Click += new EventHandler(chk_CheckedChanged);
+            }
             rad1 = new RadioButton();
             rad2 = new RadioButton();
             rad3 = new RadioButton();
@@ -281,172 +289,274 @@ namespace RC_4H
         #region 主窗口
         private void FrmData_Load(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            instance = this;
+            Communal.OpenDatabase();
+            Lb_Serial.Text = Language.LNG_Number;
+            Lb_StartDelay.Text = Language.LNG_DelayTime;
+            Lb_Interval.Text = Language.LNG_Interval;
+            Lb_DataSum.Text = Language.LNG_DataSum;
+            Lb_AverageT.Text = Language.LNG_Average;
+            Lb_MaxT.Text = Language.LNG_MaximumC;
+            Lb_MinT.Text = Language.LNG_MinimumC;
+            Lb_Begin.Text = Language.LNG_BeginTime;
+            Lb_End.Text = Language.LNG_EndTime;
+            Lb_LimtUpT.Text = Language.LNG_UpperLimit;
+            Lb_LimtDownT.Text = Language.LNG_LowerLimit;
+            Lb_TemUnit.Text = Language.LNG_TemUnit;
+            Lb_ElapsedTiem.Text = Language.LNG_RecordTimeLength;
+            Lb_AlarmMode.Text = Language.LNG_AlarmSetting;
+            Lb_Cycle.Text = Language.LNG_Cycle;
+            Lb_AlarmDelay.Text = Language.LNG_AlarmDelay;
+            lb_StopMode.Text = Language.LNG_StopByButton;
+            lb_MTK.Text = Language.LNG_MKT;
+            btn_SpecialEvent.Text = Language.LNG_Special;
+            setPens();
+            Communal.SetTempV(Communal.TemUnit);
+            timer2.Start();
+            tim_Cruve.Start();
+            timUSB.Start();
+            frmdataload = true;
+            // tim_Cruve draws the empty chart frame once the window shows.
+            dgvfresh = true;
+        }
+
+        /// <summary>
+        /// The legend and alarm line pens, in the curve colours of the settings.
+        /// </summary>
+        private void setPens()
+        {
+            LineT = new Pen(Communal.Curve1_color, 1f);
+            LineH = new Pen(Communal.Curve2_color, 1f);
+            pen_AlarmLineUP = new Pen(Communal.AlarmLine_color, 1f);
+            pen_AlarmLineDown = new Pen(Communal.AlarmLine_color, 1f);
         }
 
         private void FrmData_FormClosing(object sender, FormClosingEventArgs e)
         {
-            throw new NotImplementedException("window");
+            timer2.Stop();
+            tim_Cruve.Stop();
+            timUSB.Stop();
         }
 
         private void FrmData_FormClosed(object sender, FormClosedEventArgs e)
         {
-            throw new NotImplementedException("window");
+            Communal.writeTxt("0");
+            Communal.CloseDatabase();
         }
 
         private void pnl_Title_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            downPoint = e.Location;
         }
 
         private void pnl_Title_MouseMove(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            // The title panel moves with the form, so the pointer keeps its offset from downPoint.
+            if (e.Button == MouseButtons.Left)
+            {
+                Location = new Point(Left + e.X - downPoint.X, Top + e.Y - downPoint.Y);
+            }
         }
 
         private void picClose_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            Close();
         }
 
         private void picMinimize_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            WindowState = FormWindowState.Minimized;
+        }
+
+        /// <summary>
+        /// The pressed look of the left buttons: sunken while the mouse button is down.
+        /// </summary>
+        private void pressDown(object sender)
+        {
+            ((PictureBox)sender).BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+        }
+
+        private void pressUp(object sender)
+        {
+            ((PictureBox)sender).BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
 
         private void picUpLoad_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picUpLoad_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picInquery_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picInquery_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picExcel_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picExcel_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picPdf_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picPdf_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picDetail_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picDetail_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picSuggest_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picSuggest_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picLast_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picLast_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picNext_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picNext_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
+        }
+
+        /// <summary>
+        /// Scales the shown spans of both axes by the factor about the centre p_m_time/p_m_Y (below
+        /// 1 zooms in, above 1 out) and redraws.
+        /// </summary>
+        private void zoom(float times)
+        {
+            x_invertal = x_invertal * times;
+            y_invertal = y_invertal * times;
+            picture_draw();
         }
 
         private void pic_CurveTool1_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            zoom(0.5f);
         }
 
         private void pic_CurveTool2_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            zoom(2f);
         }
 
         private void pic_CurveTool3_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            p_m_time = p_m_time_nat;
+            p_m_Y = p_m_wendu_nat;
+            x_invertal = x_jiange_nat;
+            y_invertal = y_jiange_nat;
+            picture_draw();
         }
 
         private void pic_CurveTool4_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            pic_line = !pic_line;
+            picture_draw();
         }
 
         private void pic_CurveTool5_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            dragMode = !dragMode;
         }
 
         private void picCurve_MouseClick(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            if (dragMode)
+            {
+                return;
+            }
+            cur_x = e.X;
+            pic_line = true;
+            shouImmediateData(cur_x);
+            DrawTem = true;
+            immediateX = e.X + 5;
+            immediateY = e.Y;
+            picture_draw();
         }
 
         private void picCurve_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            // The clicked point becomes the centre, by the pixel mapping drawCurve uses.
+            p_m_time = p_m_time.AddSeconds((e.X * XWidth / picCurve.Width - XWidth / 2) * x_invertal);
+            p_m_Y = p_m_Y - (e.Y * 100f / picCurve.Height - 50f) * y_invertal;
+            zoom(0.5f);
         }
 
         private void picCurve_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            if (dragMode)
+            {
+                downPoint = e.Location;
+                picCurve.Cursor = Cursors.SizeAll;
+            }
         }
 
         private void picCurve_MouseMove(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            if (picCurve.Cursor == Cursors.SizeAll)
+            {
+                // The view follows the pointer: right shows earlier times, down shows higher values.
+                p_m_time = p_m_time.AddSeconds(-(e.X - downPoint.X) * XWidth / picCurve.Width * x_invertal);
+                p_m_Y = p_m_Y + (e.Y - downPoint.Y) * 100f / picCurve.Height * y_invertal;
+                downPoint = e.Location;
+                picture_draw();
+            }
         }
 
         private void picCurve_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            picCurve.Cursor = Cursors.Default;
         }
 
         public static void dataEvent(int x)
         {
-            throw new NotImplementedException("window");
+            // frmEmailSet has saved new colours into Communal; redraw the shown curve in them.
+            instance.setPens();
+            instance.colourLogButtons();
+            instance.dgvfresh = true;
         }
 
         private void InitializeDGV(int i)
@@ -527,7 +637,50 @@ namespace RC_4H
 
         private void report(int key)
         {
-            throw new NotImplementedException("window");
+            // One logger shows its own summary, several their common statistics.
+            pnlMultiplex.Visible = Communal.DicInformation.Count > 1;
+            pnlSingle.Visible = !pnlMultiplex.Visible;
+            string format = Communal.datetype + " " + Communal.timetype;
+            if (Communal.DicInformation.Count == 1)
+            {
+                RC12.RC12Parameter para = Communal.DicInformation[key];
+                Lb_SerialV.Text = para.ProduceCode + para.SerialNum;
+                Lb_StartDelayV.Text = para.DelayTime.ToString();
+                Lb_AlarmModeV.Text = para.AlarmType;
+                Lb_CycleV.Text = para.Cycle.ToString();
+                Lb_AlarmDelayV.Text = para.DelayAlarm.ToString();
+                lb_StopModeV.Text = para.StopModel;
+                Lb_IntervalV.Text = para.Interval + " " + Language.LNG_Minute;
+                Lb_TemUnitV.Text = para.TemType;
+                Lb_MaxVT.Text = para.Sgl_maxT.ToString("0.0");
+                Lb_MinVT.Text = para.Sgl_minT.ToString("0.0");
+                Lb_AverageVT.Text = para.Sgl_averageT.ToString("0.0");
+                lb_MTKV.Text = para.MKT.ToString("0.0");
+                Lb_BeginV.Text = para.Dt_beginTime.ToString(format, dtfi);
+                Lb_EndV.Text = para.Dt_endTime.ToString(format, dtfi);
+                Lb_DataSumV.Text = para.Int_dataCount.ToString();
+                Lb_ElapsedTiemV.Text = (para.Dt_endTime - para.Dt_beginTime).ToString();
+                Lb_LimtUpVT.Text = para.UplimitT.ToString("0.0");
+                Lb_LimtDownVT.Text = para.DownlimitT.ToString("0.0");
+                lb_AlarmEventUp.Text = para.AlarmEventUp.ToString();
+                lb_AlarmEventDown.Text = para.AlarmEventDown.ToString();
+                lb_TotalTUP.Text = para.TotalTimeUP;
+                lb_TotalDown.Text = para.TotalTimeDown;
+                lb_TiggeredUp.Text = para.FirstTiggeredUp;
+                lb_TiggeredDown.Text = para.FirstTiggeredDown;
+                lb_AlarmStatusUp.Text = para.AlarmStatusUp;
+                lb_AlarmStatusDown.Text = para.AlarmStatusDown;
+            }
+            else if (Communal.DicInformation.Count > 1)
+            {
+                lb_statisticalAverageV.Text = Communal.statisticalAverageV.ToString("0.0");
+                lb_statisticalMaxV.Text = Communal.Y_MaxV.ToString("0.0");
+                lb_statisticalMinV.Text = Communal.Y_MinV.ToString("0.0");
+                lb_staMaxTime.Text = Communal.statisticalMaxT.ToString(format, dtfi);
+                lb_staMinTime.Text = Communal.statisticalMinT.ToString(format, dtfi);
+                lb_staMaxTName.Text = Communal.statisticalMaxSerial;
+                lb_staMinTName.Text = Communal.statisticalMinSerial;
+            }
         }
 
         /// <summary>
