@@ -434,7 +434,7 @@ namespace RC_4H
                         }
                         else if ((float)datatable.Rows[i]["temp"] <= Communal.DicInformation[key].DownlimitT)
                         {
-                            graph_Curve.DrawLine(p_alarmTUp, point, point2);
+                            graph_Curve.DrawLine(p_alarmTDown, point, point2);
                         }
                         else
                         {
@@ -502,7 +502,7 @@ namespace RC_4H
                     }
                     else if ((float)datatable.Rows[i]["temp"] <= Communal.DicInformation[key].DownlimitT)
                     {
-                        graph_Curve.DrawLine(p_alarmTUp, point, point2);
+                        graph_Curve.DrawLine(p_alarmTDown, point, point2);
                     }
                     else
                     {

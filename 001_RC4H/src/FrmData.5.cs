@@ -591,7 +591,8 @@ namespace RC_4H
                 float y_avg = 0f, y_avgTem = 0f;
                 if (X == 1)
                 {
-                    if (rad1.Checked)
+                    // Mode 1 takes the axis from the first logger only, so several loggers use mode 0.
+                    if (rad1.Checked && Communal.Dic_GetPar.Count == 1)
                     {
                         i = 1;
                     }

@@ -267,6 +267,8 @@ namespace RC_4H
             {
                 btn.Click += new EventHandler(chk_CheckedChanged);
             }
+            // The special-event button shows only beside the one log button, so it takes the second slot.
+            btn_SpecialEvent.Location = btn_Log2.Location;
             rad1 = new RadioButton();
             rad2 = new RadioButton();
             rad3 = new RadioButton();
