@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using RC12;
 using RC_4H;
@@ -47,6 +49,30 @@ namespace RC4H.Tests
             Assert.Equal("06/05/2024 07:08:09", Communal.dgArray[0, 1]);
             Communal.DicInformation.Clear();
             Communal.datetype = "yyyy-MM-dd";
+        }
+
+        [Fact]
+        public void SavedColoursAreStoredAndRedrawnThroughDataEvent()
+        {
+            TestSupport.FreshDatabase();
+            Color chosen = Color.FromArgb(255, 10, 20, 30);
+            using (FrmData frm = new FrmData())
+            using (frmEmailSet set = new frmEmailSet())
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                frm.Show();
+                set.Show();
+                // The colour the colour dialog of curve 1 would have handed back.
+                typeof(frmEmailSet).GetField("Curve1_color", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(set, chosen);
+                TestSupport.Call(set, "button1_Click_1", null, EventArgs.Empty);
+                Assert.Equal(new[] { Language.LNG_SaveSuccess }, answerer.Texts);
+                Assert.Equal(chosen, TestSupport.Field<Pen>(frm, "LineT").Color);
+                Assert.True(TestSupport.Field<bool>(frm, "dgvfresh"));
+                DataTable color = new DataTable();
+                Communal.ReadDT_ADP("select Alpha, Red, Green, Blue from CurveColor where num=1", color);
+                Assert.Equal(new object[] { 255, 10, 20, 30 }, color.Rows[0].ItemArray);
+                frm.Close();
+            }
         }
 
         [Fact]
