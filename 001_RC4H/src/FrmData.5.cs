@@ -396,8 +396,8 @@ namespace RC_4H
             }
             // File.Delete does not throw when the file is missing. The old image is removed before
             // the copy is saved under the same name.
-            System.IO.File.Delete(Application.StartupPath + "\\tmp.jpg");
-            bmp_multiplex.Save(Application.StartupPath + "\\tmp.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            System.IO.File.Delete(Path.Combine(Application.StartupPath, "tmp.jpg"));
+            bmp_multiplex.Save(Path.Combine(Application.StartupPath, "tmp.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             bmp_multiplex.Dispose();
             graph_multiplex.Dispose();
             pen_graphPen.Dispose();

@@ -506,14 +506,123 @@ namespace RC_4H
         #endregion
 
         #region 导出
+        /// <summary>
+        /// The headings of the record columns that writeArray fills in Communal.dgArray.
+        /// </summary>
+        private string[] exportHeads = { "ID", Language.LNG_Time, Language.LNG_Temperature, Language.LNG_Special };
+
         private void picExcel_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("export");
+            string fileName = exportFileName("Excel (*.xls)|*.xls");
+            if (fileName != null)
+            {
+                saveExcel(fileName);
+            }
         }
 
         private void picPdf_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("export");
+            string fileName = exportFileName("PDF (*.pdf)|*.pdf");
+            if (fileName != null)
+            {
+                savePdf(fileName);
+            }
+        }
+
+        /// <summary>
+        /// Asks where to save the export; null when nothing is loaded (the user is told) or the
+        /// dialog is cancelled.
+        /// </summary>
+        private string exportFileName(string filter)
+        {
+            if (Communal.DicInformation.Count == 0)
+            {
+                MessageBox.Show(Language.LNG_NoData, Language.LNG_Prompts);
+                return null;
+            }
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = filter;
+            return sfd.ShowDialog() == DialogResult.OK ? sfd.FileName : null;
+        }
+
+        /// <summary>
+        /// Writes the shown logger's summary, one line a row, then its records as cells; the
+        /// cells that read as numbers are stored as numbers.
+        /// </summary>
+        private void saveExcel(string fileName)
+        {
+            writeArray(Communal.frmDataSelectdDgv);
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet(Language.LNG_DataSum);
+            int r = 0;
+            foreach (string line in Communal.strs.Split(new string[] { System.Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                sheet.CreateRow(r++).CreateCell(0).SetCellValue(line);
+            }
+            IRow row = sheet.CreateRow(r++);
+            for (int j = 0; j < Communal.DCCount; j++)
+            {
+                row.CreateCell(j).SetCellValue(exportHeads[j]);
+            }
+            for (int i = 0; i < Communal.dgArray.GetLength(0); i++)
+            {
+                row = sheet.CreateRow(r++);
+                for (int j = 0; j < Communal.DCCount; j++)
+                {
+                    double d;
+                    string s = Convert.ToString(Communal.dgArray[i, j]);
+                    if (double.TryParse(s, out d))
+                    {
+                        row.CreateCell(j).SetCellValue(d);
+                    }
+                    else
+                    {
+                        row.CreateCell(j).SetCellValue(s);
+                    }
+                }
+            }
+            using (FileStream fs = File.Create(fileName))
+            {
+                book.Write(fs);
+            }
+        }
+
+        /// <summary>
+        /// Writes the shown logger's summary, the curve of all loaded loggers as drawMultiplexCurves
+        /// saves it, and the records as a table.
+        /// </summary>
+        private void savePdf(string fileName)
+        {
+            writeArray(Communal.frmDataSelectdDgv);
+            Communal.export = true;
+            drawChart(1);
+            Communal.export = false;
+            drawMultiplexCurves();
+            // The frame now holds every curve; the next tick redraws the ones the user shows.
+            dgvfresh = true;
+            Document doc = new Document(PageSize.A4);
+            PdfWriter.GetInstance(doc, new FileStream(fileName, FileMode.Create));
+            doc.Open();
+            doc.Add(new Paragraph(Communal.strs, FontFactory.GetFont(FontFactory.COURIER, 9)));
+            iTextSharp.text.Image curve = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "tmp.jpg"));
+            curve.ScaleToFit(doc.PageSize.Width - doc.LeftMargin - doc.RightMargin, doc.PageSize.Height);
+            doc.Add(curve);
+            PdfPTable table = new PdfPTable(Communal.DCCount);
+            table.SetWidths(new float[] { 1f, 3f, 2f, 2f });
+            table.HeaderRows = 1;
+            foreach (string head in exportHeads)
+            {
+                table.AddCell(head);
+            }
+            for (int i = 0; i < Communal.dgArray.GetLength(0); i++)
+            {
+                for (int j = 0; j < Communal.DCCount; j++)
+                {
+                    table.AddCell(Convert.ToString(Communal.dgArray[i, j]));
+                }
+            }
+            doc.Add(table);
+            doc.Close();
         }
 
         #endregion

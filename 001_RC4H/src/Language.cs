@@ -62,6 +62,7 @@ namespace RC_4H
         public static string LNG_Minute = "Minute";
         public static string LNG_Model = "Model";
         public static string LNG_ModelPassword = "Model";
+        public static string LNG_NoData = "No data is loaded. Upload or query data first.";
         public static string LNG_NoRecipient = "Choose at least one recipient.";
         public static string LNG_NoStart = "Not Started";
         public static string LNG_NotStopped = "Not Stopped";
