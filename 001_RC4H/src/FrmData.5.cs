@@ -932,17 +932,23 @@ namespace RC_4H
         {
             try
             {
-                // Per the comparisons below, 1 means the device was found, and -1 and 0 make the
-                // tick do nothing.
+                // Per the comparisons below, 1 means the device was found; -1, and 0 from
+                // CheckDevicePresent, mean the logger is out.
                 int writeInitKey = usbHid.searchDevice(usbHid.VID, usbHid.PID);
 
                 if (writeInitKey == 1)  //表示找到设备 不管有没有记录器
                 {
                     if (usbHid.CheckDevicePresent() == 1)  //表示设备在线
                     {
-                        // The panel is disabled while parameters are read. In this method it is
-                        // turned back on only in the catch, after a failure.
+                        // The parameters are read once per plug-in.
+                        if (loggerRead) return;
+                        // The panel is disabled while parameters are read, and turned back on
+                        // after the read or, in the catch, after a failure.
                         pnl_LeftTool.Enabled = false;//读取参数的时候不允许操作
+                        usbHid.DataReceived -= usbHid_DataReceived;
+                        usbHid.DataReceived += usbHid_DataReceived;
+                        // With clock sync on, the clock is set first, so the read shows it.
+                        if (Communal.synchronous) setClock();
                         report USBReport;
                         USBReport = new report(0, ReadParameter);
                         RC12Parameter.commandType = "parameter";//发送命令标志
@@ -953,17 +959,19 @@ namespace RC_4H
                         Comm.upPacketNow = 0;//已经读取的数据包
                         Comm.dataPacketSum = 0; //读取的总数据包初始化
                         usbHid.Write(USBReport, "parameter");
+                        pnl_LeftTool.Enabled = true;
+                        if (Communal.autoupload && !Communal.autoUpNum) picUpLoad_Click(null, null);
                     }
                     else if (usbHid.CheckDevicePresent() == 0)
                     {
-
+                        loggerOut();
                         return;
                     }
 
                 }
                 else if (writeInitKey == -1)  //表示设备不存在
                 {
-
+                    loggerOut();
                     return;
                 }
                 else if (writeInitKey == 0)
@@ -977,6 +985,70 @@ namespace RC_4H
             }
 
 
+        }
+
+        /// <summary>
+        /// The logger is out: its parameters are read again at the next plug-in, its replies are
+        /// no longer listened to, and an open FrmParameter closes itself.
+        /// </summary>
+        private void loggerOut()
+        {
+            if (loggerRead)
+            {
+                loggerRead = false;
+                usbHid.DataReceived -= usbHid_DataReceived;
+                Communal.closeFrmP = true;
+            }
+        }
+
+        /// <summary>
+        /// Each reply of the logger, raised inside usbHid.Write: Comm parses it; a parameter block
+        /// marks the logger as read, a record packet moves the progress window on.
+        /// </summary>
+        private void usbHid_DataReceived(report r)
+        {
+            Comm.Receive(r);
+            if (r.reportBuff[0] == Comm.Parameter) loggerRead = true;
+            else if (r.reportBuff[0] == Comm.Data) ad(Comm.upPacketNow, Comm.dataPacketSum);
+        }
+
+        /// <summary>
+        /// Sends one command with the packet counters reset.
+        /// </summary>
+        private void send(byte[] command, string commandType)
+        {
+            RC12Parameter.commandType = commandType;
+            Comm.dataSum = 0;
+            Comm.upPacketNow = 0;
+            Comm.dataPacketSum = 0;
+            usbHid.Write(new report(0, command), commandType);
+        }
+
+        /// <summary>
+        /// Reads the logger's parameters again into a new RC12Parameter.
+        /// </summary>
+        private void conn()
+        {
+            Communal.rc12Parameter = new RC12Parameter();
+            send(ReadParameter, "parameter");
+        }
+
+        /// <summary>
+        /// The PC's clock at 31–37: year high, year low, month, day, hour, minute, second.
+        /// </summary>
+        private void setClock()
+        {
+            byte[] c = command(Comm.SetClock);
+            DateTime d = DateTime.Now;
+            c[31] = (byte)(d.Year >> 8);
+            c[32] = (byte)d.Year;
+            c[33] = (byte)d.Month;
+            c[34] = (byte)d.Day;
+            c[35] = (byte)d.Hour;
+            c[36] = (byte)d.Minute;
+            c[37] = (byte)d.Second;
+            Comm.IsClock = false;
+            send(c, "clock");
         }
 
     }

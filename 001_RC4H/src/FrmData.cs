@@ -473,13 +473,56 @@ namespace RC_4H
 
         #region 记录器
         /// <summary>
-        /// The command that asks the logger for its parameter block.
+        /// The commands that ask the logger for its parameter block and for its records.
         /// </summary>
-        private byte[] ReadParameter = new byte[0];
+        private byte[] ReadParameter = command(Comm.Parameter);
+        private byte[] ReadData = command(Comm.Data);
+        /// <summary>
+        /// True once the parameters of the plugged-in logger are read; cleared when it is
+        /// unplugged.
+        /// </summary>
+        private bool loggerRead;
 
+        /// <summary>
+        /// A command is one report of Comm.Size bytes, its code in byte 0 and its values at the
+        /// offsets of the parameter block.
+        /// </summary>
+        private static byte[] command(byte code)
+        {
+            byte[] c = new byte[Comm.Size];
+            c[0] = code;
+            return c;
+        }
+
+        /// <summary>
+        /// Reads every record of the logger (its parameters first, so a fresh RC12Parameter) with
+        /// the progress window, stores them as a new upload and shows them.
+        /// </summary>
         private void picUpLoad_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("logger");
+            if (!loggerRead)
+            {
+                MessageBox.Show("No data logger is connected.");
+                return;
+            }
+            conn();
+            RC12.RC12Parameter para = Communal.rc12Parameter;
+            frmPro = new FrmProgress();
+            ad = new delProcess(frmPro.SetProcess);
+            frmPro.Show();
+            send(ReadData, "data");
+            frmPro.Close();
+            // Model, serial number and the time to the millisecond name each upload on its own.
+            string dataName = para.Model + "_" + para.SerialNum + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
+            Communal.DicInformation.Clear();
+            Communal.DicInformation[0] = para;
+            InitializeDGV(0);
+            Communal.WriteDT("create table [" + dataName.Replace("]", "]]") + "] (id int, time datetime, temp real, hum real, mark bit)");
+            saveDB(para.RecordDT, Communal.CEAdp, dataName);
+            writeParameterDT(dataName, para);
+            Communal.parameterDT.Clear();
+            Communal.ReadDT_ADP("select * from Parameter", Communal.parameterDT);
+            showLoadedData();
         }
 
         #endregion
