@@ -530,7 +530,87 @@ namespace RC_4H
         #region 参数设置
         private void picLast_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("parameters");
+            if (!loggerRead)
+            {
+                MessageBox.Show("No data logger is connected.");
+                return;
+            }
+            parameterForm().ShowDialog();
+        }
+
+        /// <summary>
+        /// The parameter dialog in set mode, its commands sent to the logger.
+        /// </summary>
+        private FrmParameter parameterForm()
+        {
+            Communal.nowWork = Language.LNG_ParameterSet;
+            FrmParameter frmP = new FrmParameter();
+            frmP.eSetID += new dSetID(setID);
+            frmP.eSetUser += new dSetUser(setUser);
+            frmP.eClock += new dClock(setClock);
+            frmP.ePar += new dPar(setParameter);
+            frmP.eConn += new dConn(conn);
+            return frmP;
+        }
+
+        /// <summary>
+        /// The 10-byte ID at 138–147, in the code page RefreshFrm decodes it with.
+        /// </summary>
+        private void setID(string v)
+        {
+            byte[] c = command(Comm.SetId);
+            byte[] b = System.Text.Encoding.GetEncoding(0).GetBytes(v);
+            Array.Copy(b, 0, c, 138, Math.Min(b.Length, 10));
+            Comm.IsId = false;
+            send(c, "id");
+        }
+
+        /// <summary>
+        /// The 100-byte user text at 38–137.
+        /// </summary>
+        private void setUser(string v)
+        {
+            byte[] c = command(Comm.SetUser);
+            byte[] b = System.Text.Encoding.GetEncoding(0).GetBytes(v);
+            Array.Copy(b, 0, c, 38, Math.Min(b.Length, 100));
+            Comm.IsUser = false;
+            send(c, "user");
+        }
+
+        /// <summary>
+        /// Temperatures and humidities go as 16-bit two's complement tenths, high byte first.
+        /// </summary>
+        private static void putValue(byte[] c, int at, float v)
+        {
+            int t = (int)Math.Round(v * 10);
+            c[at] = (byte)(t >> 8);
+            c[at + 1] = (byte)t;
+        }
+
+        /// <summary>
+        /// Every value at the offset RefreshFrm and ChangeTemp read it back from. The logger then
+        /// clears its records and starts a new log.
+        /// </summary>
+        private void setParameter(DateTime v, float pLimitUpT, float plimitDownT, int delaytime, int address, int stop, int alarm, int voice, int temUnit, float v2, float pLimitUpH, float plimitDownH, float pRegulateH)
+        {
+            byte[] c = command(Comm.SetParameter);
+            c[1] = (byte)address;
+            c[5] = (byte)v.Hour;
+            c[6] = (byte)v.Minute;
+            c[7] = (byte)v.Second;
+            putValue(c, 8, pLimitUpT);
+            putValue(c, 10, plimitDownT);
+            c[27] = (byte)stop;
+            c[148] = (byte)delaytime;
+            c[149] = (byte)voice;
+            c[150] = (byte)alarm;
+            c[151] = (byte)temUnit;
+            c[152] = (byte)(int)Math.Round(v2 * 10);
+            putValue(c, 153, pLimitUpH);
+            putValue(c, 155, plimitDownH);
+            putValue(c, 157, pRegulateH);
+            Comm.IsParameter = false;
+            send(c, "parameterSet");
         }
 
         #endregion
