@@ -48,7 +48,7 @@ namespace RC4H.Tests
             File.WriteAllText(file, State + "clock=0\n25.0 50.0 0\n31.5 85.0 1\n-12.0 40.0 0\n20.0 60.0 0\n");
             Tick();
             Assert.True(TestSupport.Field<Panel>(frm, "pnl_LeftTool").Enabled);
-            Assert.Equal(new byte[] { 7 }, Comm.property.Skip(1).Take(1));
+            Assert.Equal(7, Comm.property[1]);
             Assert.Equal(new byte[] { 0, 1, 30, 0x01, 0x2C, 0xFF, 0x9C }, Comm.property.Skip(5).Take(7));
             Assert.Equal(new byte[] { 0, 4 }, Comm.property.Skip(29).Take(2));
             Assert.Equal(new byte[] { 0x11, 0x31, 3, 0x31, 246 }, Comm.property.Skip(148).Take(5));
