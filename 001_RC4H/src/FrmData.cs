@@ -223,6 +223,10 @@ namespace RC_4H
         /// The point where the mouse went down, kept so later mouse moves can be measured from it.
         /// </summary>
         private Point downPoint;
+        /// <summary>
+        /// Drag mode of the curve (tool 5): the mouse moves the view instead of the cursor line.
+        /// </summary>
+        private bool dragMode;
         private bool noStartDev;
 
         /// <summary>
@@ -259,6 +263,12 @@ namespace RC_4H
         public FrmData()
         {
             InitializeComponent();
+            foreach (Button btn in new Button[] { btn_Log1, btn_Log2, btn_Log3, btn_Log4, btn_Log5, btn_Log6, btn_SpecialEvent })
+            {
+                btn.Click += new EventHandler(chk_CheckedChanged);
+            }
+            // The special-event button shows only beside the one log button, so it takes the second slot.
+            btn_SpecialEvent.Location = btn_Log2.Location;
             rad1 = new RadioButton();
             rad2 = new RadioButton();
             rad3 = new RadioButton();
@@ -281,182 +291,398 @@ namespace RC_4H
         #region 主窗口
         private void FrmData_Load(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            instance = this;
+            Communal.OpenDatabase();
+            Lb_Serial.Text = Language.LNG_Number;
+            Lb_StartDelay.Text = Language.LNG_DelayTime;
+            Lb_Interval.Text = Language.LNG_Interval;
+            Lb_DataSum.Text = Language.LNG_DataSum;
+            Lb_AverageT.Text = Language.LNG_Average;
+            Lb_MaxT.Text = Language.LNG_MaximumC;
+            Lb_MinT.Text = Language.LNG_MinimumC;
+            Lb_Begin.Text = Language.LNG_BeginTime;
+            Lb_End.Text = Language.LNG_EndTime;
+            Lb_LimtUpT.Text = Language.LNG_UpperLimit;
+            Lb_LimtDownT.Text = Language.LNG_LowerLimit;
+            Lb_TemUnit.Text = Language.LNG_TemUnit;
+            Lb_ElapsedTiem.Text = Language.LNG_RecordTimeLength;
+            Lb_AlarmMode.Text = Language.LNG_AlarmSetting;
+            Lb_Cycle.Text = Language.LNG_Cycle;
+            Lb_AlarmDelay.Text = Language.LNG_AlarmDelay;
+            lb_StopMode.Text = Language.LNG_StopByButton;
+            lb_MTK.Text = Language.LNG_MKT;
+            btn_SpecialEvent.Text = Language.LNG_Special;
+            setPens();
+            Communal.SetTempV(Communal.TemUnit);
+            timer2.Start();
+            tim_Cruve.Start();
+            timUSB.Start();
+            frmdataload = true;
+            // tim_Cruve draws the empty chart frame once the window shows.
+            dgvfresh = true;
+        }
+
+        /// <summary>
+        /// The legend and alarm line pens, in the curve colours of the settings.
+        /// </summary>
+        private void setPens()
+        {
+            LineT = new Pen(Communal.Curve1_color, 1f);
+            LineH = new Pen(Communal.Curve2_color, 1f);
+            pen_AlarmLineUP = new Pen(Communal.AlarmLine_color, 1f);
+            pen_AlarmLineDown = new Pen(Communal.AlarmLine_color, 1f);
         }
 
         private void FrmData_FormClosing(object sender, FormClosingEventArgs e)
         {
-            throw new NotImplementedException("window");
+            timer2.Stop();
+            tim_Cruve.Stop();
+            timUSB.Stop();
         }
 
         private void FrmData_FormClosed(object sender, FormClosedEventArgs e)
         {
-            throw new NotImplementedException("window");
+            Communal.writeTxt("0");
+            Communal.CloseDatabase();
         }
 
         private void pnl_Title_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            downPoint = e.Location;
         }
 
         private void pnl_Title_MouseMove(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            // The title panel moves with the form, so the pointer keeps its offset from downPoint.
+            if (e.Button == MouseButtons.Left)
+            {
+                Location = new Point(Left + e.X - downPoint.X, Top + e.Y - downPoint.Y);
+            }
         }
 
         private void picClose_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            Close();
         }
 
         private void picMinimize_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            WindowState = FormWindowState.Minimized;
+        }
+
+        /// <summary>
+        /// The pressed look of the left buttons: sunken while the mouse button is down.
+        /// </summary>
+        private void pressDown(object sender)
+        {
+            ((PictureBox)sender).BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+        }
+
+        private void pressUp(object sender)
+        {
+            ((PictureBox)sender).BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
 
         private void picUpLoad_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picUpLoad_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picInquery_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picInquery_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picExcel_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picExcel_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picPdf_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picPdf_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picDetail_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picDetail_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picSuggest_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picSuggest_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picLast_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picLast_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
         }
 
         private void picNext_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressDown(sender);
         }
 
         private void picNext_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            pressUp(sender);
+        }
+
+        /// <summary>
+        /// Scales the shown spans of both axes by the factor about the centre p_m_time/p_m_Y (below
+        /// 1 zooms in, above 1 out) and redraws.
+        /// </summary>
+        private void zoom(float times)
+        {
+            x_invertal = x_invertal * times;
+            y_invertal = y_invertal * times;
+            picture_draw();
         }
 
         private void pic_CurveTool1_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            zoom(0.5f);
         }
 
         private void pic_CurveTool2_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            zoom(2f);
         }
 
         private void pic_CurveTool3_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            p_m_time = p_m_time_nat;
+            p_m_Y = p_m_wendu_nat;
+            x_invertal = x_jiange_nat;
+            y_invertal = y_jiange_nat;
+            picture_draw();
         }
 
         private void pic_CurveTool4_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            pic_line = !pic_line;
+            picture_draw();
         }
 
         private void pic_CurveTool5_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("window");
+            dragMode = !dragMode;
         }
 
         private void picCurve_MouseClick(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            if (dragMode)
+            {
+                return;
+            }
+            cur_x = e.X;
+            pic_line = true;
+            shouImmediateData(cur_x);
+            DrawTem = true;
+            immediateX = e.X + 5;
+            immediateY = e.Y;
+            picture_draw();
         }
 
         private void picCurve_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            // The clicked point becomes the centre, by the pixel mapping drawCurve uses.
+            p_m_time = p_m_time.AddSeconds((e.X * XWidth / picCurve.Width - XWidth / 2) * x_invertal);
+            p_m_Y = p_m_Y - (e.Y * 100f / picCurve.Height - 50f) * y_invertal;
+            zoom(0.5f);
         }
 
         private void picCurve_MouseDown(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            if (dragMode)
+            {
+                downPoint = e.Location;
+                picCurve.Cursor = Cursors.SizeAll;
+            }
         }
 
         private void picCurve_MouseMove(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            if (picCurve.Cursor == Cursors.SizeAll)
+            {
+                // The view follows the pointer: right shows earlier times, down shows higher values.
+                p_m_time = p_m_time.AddSeconds(-(e.X - downPoint.X) * XWidth / picCurve.Width * x_invertal);
+                p_m_Y = p_m_Y + (e.Y - downPoint.Y) * 100f / picCurve.Height * y_invertal;
+                downPoint = e.Location;
+                picture_draw();
+            }
         }
 
         private void picCurve_MouseUp(object sender, MouseEventArgs e)
         {
-            throw new NotImplementedException("window");
+            picCurve.Cursor = Cursors.Default;
         }
 
         public static void dataEvent(int x)
         {
-            throw new NotImplementedException("window");
+            // frmEmailSet has saved new colours into Communal; redraw the shown curve in them.
+            instance.setPens();
+            instance.colourLogButtons();
+            instance.dgvfresh = true;
         }
 
         private void InitializeDGV(int i)
         {
-            throw new NotImplementedException("window");
+            RC12.RC12Parameter para = Communal.DicInformation[i];
+            // The grid holds the records with the temperature in column 5, where getMTK reads it.
+            DataGridView dgv = new DataGridView();
+            dgv.AllowUserToAddRows = false;
+            foreach (string name in new string[] { "id", "date", "time", "hum", "mark", "temp" })
+            {
+                dgv.Columns.Add(name, name);
+            }
+            double sum = 0;
+            int upCount = 0, downCount = 0;
+            bool inUp = false, inDown = false;
+            para.AlarmEventUp = 0;
+            para.AlarmEventDown = 0;
+            para.FirstTiggeredUp = string.Empty;
+            para.FirstTiggeredDown = string.Empty;
+            for (int k = 0; k < para.RecordDT.Rows.Count; k++)
+            {
+                System.Data.DataRow r = para.RecordDT.Rows[k];
+                float temp = Convert.ToSingle(r["temp"]);
+                DateTime time = (DateTime)r["time"];
+                dgv.Rows.Add(r["id"], time.ToString(Communal.datetype, dtfi), time.ToString(Communal.timetype, dtfi), r["hum"], r["mark"], temp);
+                if (k == 0)
+                {
+                    para.Dt_beginTime = time;
+                }
+                para.Dt_endTime = time;
+                if (k == 0 || temp > para.Sgl_maxT)
+                {
+                    para.Sgl_maxT = temp;
+                    para.MaxVTime = time;
+                    para.MaxRow = dgv.Rows[k];
+                }
+                if (k == 0 || temp < para.Sgl_minT)
+                {
+                    para.Sgl_minT = temp;
+                    para.MinVTime = time;
+                    para.MinRow = dgv.Rows[k];
+                }
+                sum += temp;
+                // An alarm event is a run of readings at or past the limit; it counts when the run starts.
+                if (temp >= para.UplimitT && !inUp)
+                {
+                    para.AlarmEventUp++;
+                    if (para.AlarmEventUp == 1)
+                    {
+                        para.FirstTiggeredUp = time.ToString(Communal.datetype + " " + Communal.timetype, dtfi);
+                    }
+                }
+                inUp = temp >= para.UplimitT;
+                upCount += inUp ? 1 : 0;
+                if (temp <= para.DownlimitT && !inDown)
+                {
+                    para.AlarmEventDown++;
+                    if (para.AlarmEventDown == 1)
+                    {
+                        para.FirstTiggeredDown = time.ToString(Communal.datetype + " " + Communal.timetype, dtfi);
+                    }
+                }
+                inDown = temp <= para.DownlimitT;
+                downCount += inDown ? 1 : 0;
+            }
+            para.Int_dataCount = para.RecordDT.Rows.Count;
+            para.Sgl_averageT = (float)Math.Round(sum / para.Int_dataCount, 1);
+            // Each reading in alarm stands for one record interval (minutes) of alarm time.
+            para.TotalTimeUP = TimeSpan.FromSeconds(upCount * para.Interval * 60).ToString();
+            para.TotalTimeDown = TimeSpan.FromSeconds(downCount * para.Interval * 60).ToString();
+            para.AlarmStatusUp = para.AlarmEventUp > 0 ? Language.LNG_Alarmed : Language.LNG_Normal;
+            para.AlarmStatusDown = para.AlarmEventDown > 0 ? Language.LNG_Alarmed : Language.LNG_Normal;
+            para.MKT = getMTK(dgv);
+            Button btn = new Button[] { btn_Log1, btn_Log2, btn_Log3, btn_Log4, btn_Log5, btn_Log6 }[i];
+            btn.Text = para.ProduceCode + para.SerialNum;
+            btn.Visible = true;
         }
 
         private void report(int key)
         {
-            throw new NotImplementedException("window");
+            // One logger shows its own summary, several their common statistics.
+            pnlMultiplex.Visible = Communal.DicInformation.Count > 1;
+            pnlSingle.Visible = !pnlMultiplex.Visible;
+            string format = Communal.datetype + " " + Communal.timetype;
+            if (Communal.DicInformation.Count == 1)
+            {
+                RC12.RC12Parameter para = Communal.DicInformation[key];
+                Lb_SerialV.Text = para.ProduceCode + para.SerialNum;
+                Lb_StartDelayV.Text = para.DelayTime.ToString();
+                Lb_AlarmModeV.Text = para.AlarmType;
+                Lb_CycleV.Text = para.Cycle.ToString();
+                Lb_AlarmDelayV.Text = para.DelayAlarm.ToString();
+                lb_StopModeV.Text = para.StopModel;
+                Lb_IntervalV.Text = para.Interval + " " + Language.LNG_Minute;
+                Lb_TemUnitV.Text = para.TemType;
+                Lb_MaxVT.Text = para.Sgl_maxT.ToString("0.0");
+                Lb_MinVT.Text = para.Sgl_minT.ToString("0.0");
+                Lb_AverageVT.Text = para.Sgl_averageT.ToString("0.0");
+                lb_MTKV.Text = para.MKT.ToString("0.0");
+                Lb_BeginV.Text = para.Dt_beginTime.ToString(format, dtfi);
+                Lb_EndV.Text = para.Dt_endTime.ToString(format, dtfi);
+                Lb_DataSumV.Text = para.Int_dataCount.ToString();
+                Lb_ElapsedTiemV.Text = (para.Dt_endTime - para.Dt_beginTime).ToString();
+                Lb_LimtUpVT.Text = para.UplimitT.ToString("0.0");
+                Lb_LimtDownVT.Text = para.DownlimitT.ToString("0.0");
+                lb_AlarmEventUp.Text = para.AlarmEventUp.ToString();
+                lb_AlarmEventDown.Text = para.AlarmEventDown.ToString();
+                lb_TotalTUP.Text = para.TotalTimeUP;
+                lb_TotalDown.Text = para.TotalTimeDown;
+                lb_TiggeredUp.Text = para.FirstTiggeredUp;
+                lb_TiggeredDown.Text = para.FirstTiggeredDown;
+                lb_AlarmStatusUp.Text = para.AlarmStatusUp;
+                lb_AlarmStatusDown.Text = para.AlarmStatusDown;
+            }
+            else if (Communal.DicInformation.Count > 1)
+            {
+                lb_statisticalAverageV.Text = Communal.statisticalAverageV.ToString("0.0");
+                lb_statisticalMaxV.Text = Communal.Y_MaxV.ToString("0.0");
+                lb_statisticalMinV.Text = Communal.Y_MinV.ToString("0.0");
+                lb_staMaxTime.Text = Communal.statisticalMaxT.ToString(format, dtfi);
+                lb_staMinTime.Text = Communal.statisticalMinT.ToString(format, dtfi);
+                lb_staMaxTName.Text = Communal.statisticalMaxSerial;
+                lb_staMinTName.Text = Communal.statisticalMinSerial;
+            }
         }
 
         /// <summary>
@@ -466,20 +692,101 @@ namespace RC_4H
         /// </summary>
         private void showLoadedData()
         {
-            throw new NotImplementedException("window");
+            int n = Communal.DicInformation.Count;
+            drawLog1 = n > 0;
+            drawLog2 = n > 1;
+            drawLog3 = n > 2;
+            drawLog4 = n > 3;
+            drawLog5 = n > 4;
+            drawLog6 = n > 5;
+            Communal.curveState1 = n > 0 ? 1 : 0;
+            Communal.curveState2 = n > 1 ? 1 : 0;
+            Communal.curveState3 = n > 2 ? 1 : 0;
+            Communal.curveState4 = n > 3 ? 1 : 0;
+            Communal.curveState5 = n > 4 ? 1 : 0;
+            Communal.curveState6 = n > 5 ? 1 : 0;
+            Button[] btns = { btn_Log1, btn_Log2, btn_Log3, btn_Log4, btn_Log5, btn_Log6 };
+            for (int k = 0; k < btns.Length; k++)
+            {
+                btns[k].Visible = k < n;
+            }
+            // Special events are drawn only when a single logger is shown.
+            btn_SpecialEvent.Visible = n == 1;
+            colourLogButtons();
+            getCruveParamete(1);
+            dgvfresh = true;
+        }
+
+        /// <summary>
+        /// Colours the log buttons and the special-event button as chk_CheckedChanged does: the
+        /// curve colour when shown, the plain button colours when not.
+        /// </summary>
+        private void colourLogButtons()
+        {
+            Button[] btns = { btn_Log1, btn_Log2, btn_Log3, btn_Log4, btn_Log5, btn_Log6, btn_SpecialEvent };
+            bool[] shown = { drawLog1, drawLog2, drawLog3, drawLog4, drawLog5, drawLog6, drawSpecialEvent };
+            Color[] colors = { Communal.Curve1_color, Communal.Curve2_color, Communal.Curve3_color, Communal.Curve4_color, Communal.Curve5_color, Communal.Curve6_color, Communal.SpecialEvent_color };
+            for (int k = 0; k < btns.Length; k++)
+            {
+                btns[k].ForeColor = shown[k] ? SystemColors.ControlLight : SystemColors.ControlText;
+                btns[k].BackColor = shown[k] ? colors[k] : SystemColors.Control;
+            }
         }
 
         #endregion
 
         #region 记录器
         /// <summary>
-        /// The command that asks the logger for its parameter block.
+        /// The commands that ask the logger for its parameter block and for its records.
         /// </summary>
-        private byte[] ReadParameter = new byte[0];
+        private byte[] ReadParameter = command(Comm.Parameter);
+        private byte[] ReadData = command(Comm.Data);
+        /// <summary>
+        /// True once the parameters of the plugged-in logger are read; cleared when it is
+        /// unplugged.
+        /// </summary>
+        private bool loggerRead;
 
+        /// <summary>
+        /// A command is one report of Comm.Size bytes, its code in byte 0 and its values at the
+        /// offsets of the parameter block.
+        /// </summary>
+        private static byte[] command(byte code)
+        {
+            byte[] c = new byte[Comm.Size];
+            c[0] = code;
+            return c;
+        }
+
+        /// <summary>
+        /// Reads every record of the logger (its parameters first, so a fresh RC12Parameter) with
+        /// the progress window, stores them as a new upload and shows them.
+        /// </summary>
         private void picUpLoad_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("logger");
+            if (!loggerRead)
+            {
+                MessageBox.Show("No data logger is connected.");
+                return;
+            }
+            conn();
+            RC12.RC12Parameter para = Communal.rc12Parameter;
+            frmPro = new FrmProgress();
+            ad = new delProcess(frmPro.SetProcess);
+            frmPro.Show();
+            send(ReadData, "data");
+            frmPro.Close();
+            // Model, serial number and the time to the millisecond name each upload on its own.
+            string dataName = para.Model + "_" + para.SerialNum + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
+            Communal.DicInformation.Clear();
+            Communal.DicInformation[0] = para;
+            InitializeDGV(0);
+            Communal.WriteDT("create table [" + dataName.Replace("]", "]]") + "] (id int, time datetime, temp real, hum real, mark bit)");
+            saveDB(para.RecordDT, Communal.CEAdp, dataName);
+            writeParameterDT(dataName, para);
+            Communal.parameterDT.Clear();
+            Communal.ReadDT_ADP("select * from Parameter", Communal.parameterDT);
+            showLoadedData();
         }
 
         #endregion
@@ -487,7 +794,87 @@ namespace RC_4H
         #region 参数设置
         private void picLast_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("parameters");
+            if (!loggerRead)
+            {
+                MessageBox.Show("No data logger is connected.");
+                return;
+            }
+            parameterForm().ShowDialog();
+        }
+
+        /// <summary>
+        /// The parameter dialog in set mode, its commands sent to the logger.
+        /// </summary>
+        private FrmParameter parameterForm()
+        {
+            Communal.nowWork = Language.LNG_ParameterSet;
+            FrmParameter frmP = new FrmParameter();
+            frmP.eSetID += new dSetID(setID);
+            frmP.eSetUser += new dSetUser(setUser);
+            frmP.eClock += new dClock(setClock);
+            frmP.ePar += new dPar(setParameter);
+            frmP.eConn += new dConn(conn);
+            return frmP;
+        }
+
+        /// <summary>
+        /// The 10-byte ID at 138–147, in the code page RefreshFrm decodes it with.
+        /// </summary>
+        private void setID(string v)
+        {
+            byte[] c = command(Comm.SetId);
+            byte[] b = System.Text.Encoding.GetEncoding(0).GetBytes(v);
+            Array.Copy(b, 0, c, 138, Math.Min(b.Length, 10));
+            Comm.IsId = false;
+            send(c, "id");
+        }
+
+        /// <summary>
+        /// The 100-byte user text at 38–137.
+        /// </summary>
+        private void setUser(string v)
+        {
+            byte[] c = command(Comm.SetUser);
+            byte[] b = System.Text.Encoding.GetEncoding(0).GetBytes(v);
+            Array.Copy(b, 0, c, 38, Math.Min(b.Length, 100));
+            Comm.IsUser = false;
+            send(c, "user");
+        }
+
+        /// <summary>
+        /// Temperatures and humidities go as 16-bit two's complement tenths, high byte first.
+        /// </summary>
+        private static void putValue(byte[] c, int at, float v)
+        {
+            int t = (int)Math.Round(v * 10);
+            c[at] = (byte)(t >> 8);
+            c[at + 1] = (byte)t;
+        }
+
+        /// <summary>
+        /// Every value at the offset RefreshFrm and ChangeTemp read it back from. The logger then
+        /// clears its records and starts a new log.
+        /// </summary>
+        private void setParameter(DateTime v, float pLimitUpT, float plimitDownT, int delaytime, int address, int stop, int alarm, int voice, int temUnit, float v2, float pLimitUpH, float plimitDownH, float pRegulateH)
+        {
+            byte[] c = command(Comm.SetParameter);
+            c[1] = (byte)address;
+            c[5] = (byte)v.Hour;
+            c[6] = (byte)v.Minute;
+            c[7] = (byte)v.Second;
+            putValue(c, 8, pLimitUpT);
+            putValue(c, 10, plimitDownT);
+            c[27] = (byte)stop;
+            c[148] = (byte)delaytime;
+            c[149] = (byte)voice;
+            c[150] = (byte)alarm;
+            c[151] = (byte)temUnit;
+            c[152] = (byte)(int)Math.Round(v2 * 10);
+            putValue(c, 153, pLimitUpH);
+            putValue(c, 155, plimitDownH);
+            putValue(c, 157, pRegulateH);
+            Comm.IsParameter = false;
+            send(c, "parameterSet");
         }
 
         #endregion
