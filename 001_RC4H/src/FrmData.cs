@@ -766,7 +766,7 @@ namespace RC_4H
         {
             if (!loggerRead)
             {
-                MessageBox.Show("No data logger is connected.");
+                MessageBox.Show(Language.LNG_NoLogger, Language.LNG_Prompts);
                 return;
             }
             conn();
@@ -796,7 +796,7 @@ namespace RC_4H
         {
             if (!loggerRead)
             {
-                MessageBox.Show("No data logger is connected.");
+                MessageBox.Show(Language.LNG_NoLogger, Language.LNG_Prompts);
                 return;
             }
             parameterForm().ShowDialog();

@@ -67,6 +67,7 @@ namespace RC_4H
         public static string LNG_Model = "Model";
         public static string LNG_ModelPassword = "Model";
         public static string LNG_NoData = "No data is loaded. Upload or query data first.";
+        public static string LNG_NoLogger = "No data logger is connected.";
         public static string LNG_NoRecipient = "Choose at least one recipient.";
         public static string LNG_NoStart = "Not Started";
         public static string LNG_Normal = "Normal";
