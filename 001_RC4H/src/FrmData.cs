@@ -737,13 +737,56 @@ namespace RC_4H
 
         #region 记录器
         /// <summary>
-        /// The command that asks the logger for its parameter block.
+        /// The commands that ask the logger for its parameter block and for its records.
         /// </summary>
-        private byte[] ReadParameter = new byte[0];
+        private byte[] ReadParameter = command(Comm.Parameter);
+        private byte[] ReadData = command(Comm.Data);
+        /// <summary>
+        /// True once the parameters of the plugged-in logger are read; cleared when it is
+        /// unplugged.
+        /// </summary>
+        private bool loggerRead;
 
+        /// <summary>
+        /// A command is one report of Comm.Size bytes, its code in byte 0 and its values at the
+        /// offsets of the parameter block.
+        /// </summary>
+        private static byte[] command(byte code)
+        {
+            byte[] c = new byte[Comm.Size];
+            c[0] = code;
+            return c;
+        }
+
+        /// <summary>
+        /// Reads every record of the logger (its parameters first, so a fresh RC12Parameter) with
+        /// the progress window, stores them as a new upload and shows them.
+        /// </summary>
         private void picUpLoad_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("logger");
+            if (!loggerRead)
+            {
+                MessageBox.Show(Language.LNG_NoLogger, Language.LNG_Prompts);
+                return;
+            }
+            conn();
+            RC12.RC12Parameter para = Communal.rc12Parameter;
+            frmPro = new FrmProgress();
+            ad = new delProcess(frmPro.SetProcess);
+            frmPro.Show();
+            send(ReadData, "data");
+            frmPro.Close();
+            // Model, serial number and the time to the millisecond name each upload on its own.
+            string dataName = para.Model + "_" + para.SerialNum + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
+            Communal.DicInformation.Clear();
+            Communal.DicInformation[0] = para;
+            InitializeDGV(0);
+            Communal.WriteDT("create table [" + dataName.Replace("]", "]]") + "] (id int, time datetime, temp real, hum real, mark bit)");
+            saveDB(para.RecordDT, Communal.CEAdp, dataName);
+            writeParameterDT(dataName, para);
+            Communal.parameterDT.Clear();
+            Communal.ReadDT_ADP("select * from Parameter", Communal.parameterDT);
+            showLoadedData();
         }
 
         #endregion
@@ -751,7 +794,87 @@ namespace RC_4H
         #region 参数设置
         private void picLast_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("parameters");
+            if (!loggerRead)
+            {
+                MessageBox.Show(Language.LNG_NoLogger, Language.LNG_Prompts);
+                return;
+            }
+            parameterForm().ShowDialog();
+        }
+
+        /// <summary>
+        /// The parameter dialog in set mode, its commands sent to the logger.
+        /// </summary>
+        private FrmParameter parameterForm()
+        {
+            Communal.nowWork = Language.LNG_ParameterSet;
+            FrmParameter frmP = new FrmParameter();
+            frmP.eSetID += new dSetID(setID);
+            frmP.eSetUser += new dSetUser(setUser);
+            frmP.eClock += new dClock(setClock);
+            frmP.ePar += new dPar(setParameter);
+            frmP.eConn += new dConn(conn);
+            return frmP;
+        }
+
+        /// <summary>
+        /// The 10-byte ID at 138–147, in the code page RefreshFrm decodes it with.
+        /// </summary>
+        private void setID(string v)
+        {
+            byte[] c = command(Comm.SetId);
+            byte[] b = System.Text.Encoding.GetEncoding(0).GetBytes(v);
+            Array.Copy(b, 0, c, 138, Math.Min(b.Length, 10));
+            Comm.IsId = false;
+            send(c, "id");
+        }
+
+        /// <summary>
+        /// The 100-byte user text at 38–137.
+        /// </summary>
+        private void setUser(string v)
+        {
+            byte[] c = command(Comm.SetUser);
+            byte[] b = System.Text.Encoding.GetEncoding(0).GetBytes(v);
+            Array.Copy(b, 0, c, 38, Math.Min(b.Length, 100));
+            Comm.IsUser = false;
+            send(c, "user");
+        }
+
+        /// <summary>
+        /// Temperatures and humidities go as 16-bit two's complement tenths, high byte first.
+        /// </summary>
+        private static void putValue(byte[] c, int at, float v)
+        {
+            int t = (int)Math.Round(v * 10);
+            c[at] = (byte)(t >> 8);
+            c[at + 1] = (byte)t;
+        }
+
+        /// <summary>
+        /// Every value at the offset RefreshFrm and ChangeTemp read it back from. The logger then
+        /// clears its records and starts a new log.
+        /// </summary>
+        private void setParameter(DateTime v, float pLimitUpT, float plimitDownT, int delaytime, int address, int stop, int alarm, int voice, int temUnit, float v2, float pLimitUpH, float plimitDownH, float pRegulateH)
+        {
+            byte[] c = command(Comm.SetParameter);
+            c[1] = (byte)address;
+            c[5] = (byte)v.Hour;
+            c[6] = (byte)v.Minute;
+            c[7] = (byte)v.Second;
+            putValue(c, 8, pLimitUpT);
+            putValue(c, 10, plimitDownT);
+            c[27] = (byte)stop;
+            c[148] = (byte)delaytime;
+            c[149] = (byte)voice;
+            c[150] = (byte)alarm;
+            c[151] = (byte)temUnit;
+            c[152] = (byte)(int)Math.Round(v2 * 10);
+            putValue(c, 153, pLimitUpH);
+            putValue(c, 155, plimitDownH);
+            putValue(c, 157, pRegulateH);
+            Comm.IsParameter = false;
+            send(c, "parameterSet");
         }
 
         #endregion
@@ -781,14 +904,123 @@ namespace RC_4H
         #endregion
 
         #region 导出
+        /// <summary>
+        /// The headings of the record columns that writeArray fills in Communal.dgArray.
+        /// </summary>
+        private string[] exportHeads = { "ID", Language.LNG_Time, Language.LNG_Temperature, Language.LNG_Special };
+
         private void picExcel_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("export");
+            string fileName = exportFileName("Excel (*.xls)|*.xls");
+            if (fileName != null)
+            {
+                saveExcel(fileName);
+            }
         }
 
         private void picPdf_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("export");
+            string fileName = exportFileName("PDF (*.pdf)|*.pdf");
+            if (fileName != null)
+            {
+                savePdf(fileName);
+            }
+        }
+
+        /// <summary>
+        /// Asks where to save the export; null when nothing is loaded (the user is told) or the
+        /// dialog is cancelled.
+        /// </summary>
+        private string exportFileName(string filter)
+        {
+            if (Communal.DicInformation.Count == 0)
+            {
+                MessageBox.Show(Language.LNG_NoData, Language.LNG_Prompts);
+                return null;
+            }
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = filter;
+            return sfd.ShowDialog() == DialogResult.OK ? sfd.FileName : null;
+        }
+
+        /// <summary>
+        /// Writes the shown logger's summary, one line a row, then its records as cells; the
+        /// cells that read as numbers are stored as numbers.
+        /// </summary>
+        private void saveExcel(string fileName)
+        {
+            writeArray(Communal.frmDataSelectdDgv);
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet(Language.LNG_DataSum);
+            int r = 0;
+            foreach (string line in Communal.strs.Split(new string[] { System.Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                sheet.CreateRow(r++).CreateCell(0).SetCellValue(line);
+            }
+            IRow row = sheet.CreateRow(r++);
+            for (int j = 0; j < Communal.DCCount; j++)
+            {
+                row.CreateCell(j).SetCellValue(exportHeads[j]);
+            }
+            for (int i = 0; i < Communal.dgArray.GetLength(0); i++)
+            {
+                row = sheet.CreateRow(r++);
+                for (int j = 0; j < Communal.DCCount; j++)
+                {
+                    double d;
+                    string s = Convert.ToString(Communal.dgArray[i, j]);
+                    if (double.TryParse(s, out d))
+                    {
+                        row.CreateCell(j).SetCellValue(d);
+                    }
+                    else
+                    {
+                        row.CreateCell(j).SetCellValue(s);
+                    }
+                }
+            }
+            using (FileStream fs = File.Create(fileName))
+            {
+                book.Write(fs);
+            }
+        }
+
+        /// <summary>
+        /// Writes the shown logger's summary, the curve of all loaded loggers as drawMultiplexCurves
+        /// saves it, and the records as a table.
+        /// </summary>
+        private void savePdf(string fileName)
+        {
+            writeArray(Communal.frmDataSelectdDgv);
+            Communal.export = true;
+            drawChart(1);
+            Communal.export = false;
+            drawMultiplexCurves();
+            // The frame now holds every curve; the next tick redraws the ones the user shows.
+            dgvfresh = true;
+            Document doc = new Document(PageSize.A4);
+            PdfWriter.GetInstance(doc, new FileStream(fileName, FileMode.Create));
+            doc.Open();
+            doc.Add(new Paragraph(Communal.strs, FontFactory.GetFont(FontFactory.COURIER, 9)));
+            iTextSharp.text.Image curve = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "tmp.jpg"));
+            curve.ScaleToFit(doc.PageSize.Width - doc.LeftMargin - doc.RightMargin, doc.PageSize.Height);
+            doc.Add(curve);
+            PdfPTable table = new PdfPTable(Communal.DCCount);
+            table.SetWidths(new float[] { 1f, 3f, 2f, 2f });
+            table.HeaderRows = 1;
+            foreach (string head in exportHeads)
+            {
+                table.AddCell(head);
+            }
+            for (int i = 0; i < Communal.dgArray.GetLength(0); i++)
+            {
+                for (int j = 0; j < Communal.DCCount; j++)
+                {
+                    table.AddCell(Convert.ToString(Communal.dgArray[i, j]));
+                }
+            }
+            doc.Add(table);
+            doc.Close();
         }
 
         #endregion
