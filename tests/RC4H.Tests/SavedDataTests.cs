@@ -14,7 +14,7 @@ namespace RC4H.Tests
 
         /// <summary>
         /// Stores an upload as the upload does: its record table by saveDB, its Parameter row by
-        /// writeParameterDT.
+        /// writeParameterDT, then Communal.parameterDT read again.
         /// </summary>
         static void SaveUpload(FrmData frm, string name, params float[] temps)
         {
@@ -36,6 +36,8 @@ namespace RC4H.Tests
             para.StartTime = Start;
             para.StopModel = "Stop";
             TestSupport.Call(frm, "writeParameterDT", name, para);
+            Communal.parameterDT.Clear();
+            Communal.ReadDT_ADP("select * from Parameter", Communal.parameterDT);
         }
 
         [Fact]

@@ -23,9 +23,6 @@ namespace RC12
         {
             Text = Language.LNG_DataSelect;
             btnOK.Text = Language.LNG_Select;
-            // Read again, so that uploads saved since the start are listed too.
-            Communal.parameterDT.Clear();
-            Communal.ReadDT_ADP("select * from Parameter", Communal.parameterDT);
             // Each item keeps the index of its Parameter row.
             for (int i = 0; i < Communal.parameterDT.Rows.Count; i++)
             {
