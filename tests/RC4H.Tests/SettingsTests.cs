@@ -27,6 +27,8 @@ namespace RC4H.Tests
                 set.txtDDdfine.Text = "dd/MM/yyyy";
                 TestSupport.Call(set, "button1_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { Language.LNG_DateFormatErr, Language.LNG_SaveSuccess }, answerer.Texts);
+                // Closing, as the user does, lets the upload start by itself again (autoUpNum).
+                set.Close();
             }
             DataTable cs = new DataTable();
             Communal.ReadDT_ADP("select DateType from CS where num=1", cs);
@@ -71,6 +73,7 @@ namespace RC4H.Tests
                 DataTable color = new DataTable();
                 Communal.ReadDT_ADP("select Alpha, Red, Green, Blue from CurveColor where num=1", color);
                 Assert.Equal(new object[] { 255, 10, 20, 30 }, color.Rows[0].ItemArray);
+                set.Close();
                 frm.Close();
             }
         }
