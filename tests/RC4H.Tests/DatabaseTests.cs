@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using RC12;
 using RC_4H;
@@ -30,14 +29,8 @@ namespace RC4H.Tests
         {
             TestSupport.FreshDatabase();
             DateTime start = new DateTime(2024, 5, 6, 7, 8, 9);
-            Assert.True(Communal.WriteDT("create table [Up1] (id int, time datetime, temp real, hum real, mark bit)"));
-            DataTable dt = new DataTable();
-            dt.Columns.Add("id", typeof(int));
-            dt.Columns.Add("time", typeof(DateTime));
-            dt.Columns.Add("temp", typeof(float));
-            dt.Columns.Add("hum", typeof(float));
-            dt.Columns.Add("mark", typeof(bool));
-            dt.Rows.Add(1, start, 21.5f, DBNull.Value, true);
+            DataTable dt = TestSupport.Records(start, 21.5f);
+            dt.Rows[0]["mark"] = true;
             RC12Parameter para = new RC12Parameter();
             para.ProduceCode = "P1";
             para.SerialNum = "123";
@@ -49,10 +42,7 @@ namespace RC4H.Tests
             using (FrmData frm = new FrmData())
             using (new DialogAnswerer(DialogResult.OK))
             {
-                TestSupport.Call(frm, "saveDB", dt, new SqlCeDataAdapter(), "Up1");
-                TestSupport.Call(frm, "writeParameterDT", "Up1", para);
-                Communal.parameterDT.Clear();
-                Communal.ReadDT_ADP("select * from Parameter", Communal.parameterDT);
+                TestSupport.StoreUpload(frm, "Up1", para, dt);
                 TestSupport.Call(frm, "dataTableLoad", new ArrayList { "Up1" });
             }
             RC12Parameter loaded = Communal.DicInformation[0];

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.SqlServerCe;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -25,17 +24,13 @@ namespace RC4H.Tests
             string dir = TestSupport.FreshDatabase();
             FrmData frm = new FrmData();
             frm.Show();
-            Communal.WriteDT("create table [Up1] (id int, time datetime, temp real, hum real, mark bit)");
-            DataTable dt = new DataTable();
-            dt.Columns.Add("id", typeof(int));
-            dt.Columns.Add("time", typeof(DateTime));
-            dt.Columns.Add("temp", typeof(float));
-            dt.Columns.Add("hum", typeof(float));
-            dt.Columns.Add("mark", typeof(bool));
+            float[] temps = new float[n];
             for (int i = 0; i < n; i++)
             {
-                dt.Rows.Add(i + 1, new DateTime(2024, 5, 6, 7, 0, 0).AddMinutes(i), 20.5f + i % 7, DBNull.Value, i == 3);
+                temps[i] = 20.5f + i % 7;
             }
+            DataTable dt = TestSupport.Records(new DateTime(2024, 5, 6, 7, 0, 0), temps);
+            dt.Rows[3]["mark"] = true;
             RC12Parameter para = new RC12Parameter();
             para.Model = "RC-4";
             para.ProduceCode = "P1";
@@ -47,10 +42,7 @@ namespace RC4H.Tests
             para.Interval = 1;
             para.StartTime = (DateTime)dt.Rows[0]["time"];
             para.StopModel = "Stop";
-            TestSupport.Call(frm, "saveDB", dt, new SqlCeDataAdapter(), "Up1");
-            TestSupport.Call(frm, "writeParameterDT", "Up1", para);
-            Communal.parameterDT.Clear();
-            Communal.ReadDT_ADP("select * from Parameter", Communal.parameterDT);
+            TestSupport.StoreUpload(frm, "Up1", para, dt);
             TestSupport.Call(frm, "dataTableLoad", new ArrayList { "Up1" });
             TestSupport.Call(frm, "showLoadedData");
             return frm;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using RC12;
 using RC_4H;
@@ -13,31 +12,21 @@ namespace RC4H.Tests
         static readonly DateTime Start = new DateTime(2024, 5, 6, 7, 8, 9);
 
         /// <summary>
-        /// Stores an upload as the upload does: its record table by saveDB, its Parameter row by
-        /// writeParameterDT, then Communal.parameterDT read again.
+        /// Stores an upload of logger 1001 with hum 50 on every record, as the upload does.
         /// </summary>
         static void SaveUpload(FrmData frm, string name, params float[] temps)
         {
-            Communal.WriteDT("create table [" + name + "] (id int, time datetime, temp real, hum real, mark bit)");
-            DataTable dt = new DataTable();
-            dt.Columns.Add("id", typeof(int));
-            dt.Columns.Add("time", typeof(DateTime));
-            dt.Columns.Add("temp", typeof(float));
-            dt.Columns.Add("hum", typeof(float));
-            dt.Columns.Add("mark", typeof(bool));
-            for (int i = 0; i < temps.Length; i++)
+            DataTable dt = TestSupport.Records(Start, temps);
+            foreach (DataRow row in dt.Rows)
             {
-                dt.Rows.Add(i + 1, Start.AddMinutes(i), temps[i], 50f, false);
+                row["hum"] = 50f;
             }
-            TestSupport.Call(frm, "saveDB", dt, new SqlCeDataAdapter(), name);
             RC12Parameter para = new RC12Parameter();
             para.SerialNum = "1001";
             para.TemType = "°C";
             para.StartTime = Start;
             para.StopModel = "Stop";
-            TestSupport.Call(frm, "writeParameterDT", name, para);
-            Communal.parameterDT.Clear();
-            Communal.ReadDT_ADP("select * from Parameter", Communal.parameterDT);
+            TestSupport.StoreUpload(frm, name, para, dt);
         }
 
         [Fact]
@@ -100,14 +89,10 @@ namespace RC4H.Tests
                 Assert.Equal(new[] { Language.LNG_NoData }, answerer.Texts);
             }
 
-            DataTable dt = new DataTable();
-            dt.Columns.Add("id", typeof(int));
-            dt.Columns.Add("time", typeof(DateTime));
-            dt.Columns.Add("temp", typeof(float));
-            dt.Columns.Add("hum", typeof(float));
-            dt.Columns.Add("mark", typeof(bool));
-            dt.Rows.Add(1, Start, 20.5f, 40f, false);
-            dt.Rows.Add(2, Start.AddMinutes(5), 21.5f, DBNull.Value, true);
+            DataTable dt = TestSupport.Records(Start, 20.5f, 21.5f);
+            dt.Rows[0]["hum"] = 40f;
+            dt.Rows[1]["time"] = Start.AddMinutes(5);
+            dt.Rows[1]["mark"] = true;
             Communal.DicInformation[0] = new RC12Parameter();
             Communal.DicInformation[1] = new RC12Parameter();
             Communal.DicInformation[1].RecordDT = dt;

@@ -34,14 +34,8 @@ namespace RC4H.Tests
             Communal.ReadDT_ADP("select DateType from CS where num=1", cs);
             Assert.Equal("dd/MM/yyyy", cs.Rows[0][0].ToString().Trim());
 
-            DataTable dt = new DataTable();
-            dt.Columns.Add("id", typeof(int));
-            dt.Columns.Add("time", typeof(DateTime));
-            dt.Columns.Add("temp", typeof(float));
-            dt.Columns.Add("mark", typeof(bool));
-            dt.Rows.Add(1, new DateTime(2024, 5, 6, 7, 8, 9), 20.5f, false);
             RC12Parameter para = new RC12Parameter();
-            para.RecordDT = dt;
+            para.RecordDT = TestSupport.Records(new DateTime(2024, 5, 6, 7, 8, 9), 20.5f);
             para.Int_dataCount = 1;
             Communal.DicInformation[0] = para;
             using (FrmData frm = new FrmData())

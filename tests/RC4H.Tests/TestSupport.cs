@@ -1,6 +1,9 @@
 using System;
+using System.Data;
+using System.Data.SqlServerCe;
 using System.IO;
 using System.Reflection;
+using RC12;
 using RC_4H;
 using Xunit;
 
@@ -26,6 +29,38 @@ namespace RC4H.Tests
             Communal.Dic_GetPar.Clear();
             Communal.OpenDatabase();
             return dir;
+        }
+
+        /// <summary>
+        /// Records as an upload keeps them (id, time, temp, hum, mark): one reading a minute from
+        /// start, hum DBNull and mark false, which a test may set on a row afterwards.
+        /// </summary>
+        public static DataTable Records(DateTime start, params float[] temps)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("id", typeof(int));
+            dt.Columns.Add("time", typeof(DateTime));
+            dt.Columns.Add("temp", typeof(float));
+            dt.Columns.Add("hum", typeof(float));
+            dt.Columns.Add("mark", typeof(bool));
+            for (int i = 0; i < temps.Length; i++)
+            {
+                dt.Rows.Add(i + 1, start.AddMinutes(i), temps[i], DBNull.Value, false);
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// Stores an upload as the upload does: its record table by saveDB, its Parameter row by
+        /// writeParameterDT, then Communal.parameterDT read again.
+        /// </summary>
+        public static void StoreUpload(FrmData frm, string name, RC12Parameter para, DataTable records)
+        {
+            Assert.True(Communal.WriteDT("create table [" + name + "] (id int, time datetime, temp real, hum real, mark bit)"));
+            Call(frm, "saveDB", records, new SqlCeDataAdapter(), name);
+            Call(frm, "writeParameterDT", name, para);
+            Communal.parameterDT.Clear();
+            Communal.ReadDT_ADP("select * from Parameter", Communal.parameterDT);
         }
 
         /// <summary>

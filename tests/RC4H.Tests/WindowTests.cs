@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using System.Data;
-using System.Data.SqlServerCe;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -29,24 +27,10 @@ namespace RC4H.Tests
             for (int n = 0; n < loggers.Length; n++)
             {
                 string name = "Up" + n;
-                Assert.True(Communal.WriteDT("create table [" + name + "] (id int, time datetime, temp real, hum real, mark bit)"));
-                DataTable dt = new DataTable();
-                dt.Columns.Add("id", typeof(int));
-                dt.Columns.Add("time", typeof(DateTime));
-                dt.Columns.Add("temp", typeof(float));
-                dt.Columns.Add("hum", typeof(float));
-                dt.Columns.Add("mark", typeof(bool));
-                for (int k = 0; k < loggers[n].Length; k++)
-                {
-                    dt.Rows.Add(k + 1, Start.AddMinutes(k), loggers[n][k], DBNull.Value, false);
-                }
                 RC12Parameter para = new RC12Parameter { Model = "RC-4", ProduceCode = "P", SerialNum = (n + 1) + "23", TemType = "°C", AlarmType = "3", UplimitT = 25f, DownlimitT = 15f, Interval = 1, ActualNumber = loggers[n].Length, StartTime = Start, StopModel = "Permit" };
-                TestSupport.Call(frm, "saveDB", dt, new SqlCeDataAdapter(), name);
-                TestSupport.Call(frm, "writeParameterDT", name, para);
+                TestSupport.StoreUpload(frm, name, para, TestSupport.Records(Start, loggers[n]));
                 names.Add(name);
             }
-            Communal.parameterDT.Clear();
-            Communal.ReadDT_ADP("select * from Parameter", Communal.parameterDT);
             using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
             {
                 TestSupport.Call(frm, "dataTableLoad", names);
