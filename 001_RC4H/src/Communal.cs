@@ -250,7 +250,7 @@ namespace RC_4H
         /// </summary>
         public static float maxT = 85f, minT = -40f, maxH = 100f, minH = 0f;
         public static float Y_MaxV, Y_MinV;
-        public static float statisticalAverageV;
+        public static float statisticalAverageV, statisticalMaxV, statisticalMinV;
         public static DateTime statisticalMaxT, statisticalMinT;
         public static string statisticalMaxSerial, statisticalMinSerial;
         public static int curveState1, curveState2, curveState3, curveState4, curveState5, curveState6;

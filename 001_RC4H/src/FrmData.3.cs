@@ -423,12 +423,14 @@ namespace RC_4H
                 if (frmdataload)
                 {
                     // drawChart(1) rebuilds bmp_Frame before it is blitted. The cursor line is
-                    // then drawn on top so it is not lost after a redraw.
+                    // then drawn on top so it is not lost after a redraw, and its read-out is
+                    // worked out again for the view.
                     drawChart(1);
                     graph_pic = picCurve.CreateGraphics();
                     graph_pic.DrawImage(bmp_Frame, 0, 0);
                     if (pic_line)
                     {
+                        shouImmediateData(cur_x);
                         graph_pic.DrawLine(Pens.Silver, cur_x, (int)(picCurve.Height * 0.1) - 5, cur_x, (int)(picCurve.Height * 0.9) + 5);
                     }
                 }

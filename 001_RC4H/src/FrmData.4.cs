@@ -18,13 +18,25 @@ namespace RC_4H
             graph_Frame = Graphics.FromImage(bmp_Frame);
             graph_Frame.Clear(backColor);
             drawFrame();
-            // condition stays 0 unless one of the branches below sets it. X == 1 always gives 2. X
-            // == 2 or 3 with exactly one logger gives 1 for the RC-4HA and TMS33 models and 2 for
-            // any other model. X == 2 with several loggers leaves it at 0.
+            // condition stays 0 unless one of the branches below sets it. X == 1 follows the radio
+            // buttons, as the legend does: 1 with rad1 and one RC-4HA or TMS33 logger, 3 with rad3,
+            // otherwise 2. X == 2 or 3 with exactly one logger gives 1 for the RC-4HA and TMS33
+            // models and 2 for any other model. X == 2 with several loggers leaves it at 0.
             int condition = 0;
             if (X == 1)
             {
-                condition = 2;
+                if (rad1.Checked && Communal.Dic_GetPar.Count == 1 && (Communal.Dic_GetPar[0].Model == "RC-4HA" || Communal.Dic_GetPar[0].Model == "TMS33"))
+                {
+                    condition = 1;
+                }
+                else if (rad3.Checked)
+                {
+                    condition = 3;
+                }
+                else
+                {
+                    condition = 2;
+                }
             }
             else if (X == 2)
             {
@@ -166,7 +178,7 @@ namespace RC_4H
                 // start can lie above the edge. The check below still filters out values beyond
                 // the edges. Example: p_m_Y 20, y_invertal 0.5, step 5: the edge is 0 and lines
                 // fall at 0, 5, ... 40.
-                for (float num2 = (float)Math.Truncate((double)(10f * (p_m_Y - 40f * y_invertal) / (10f * num)) * num); num2 <= p_m_Y + 40f * y_invertal; num2 += num)
+                for (float num2 = (float)(Math.Truncate((double)(10f * (p_m_Y - 40f * y_invertal) / (10f * num))) * num); num2 <= p_m_Y + 40f * y_invertal; num2 += num)
                 {
                     // This is the value-to-pixel mapping shared with drawCurve. p_m_Y sits at 50 %
                     // of the height, and each y_invertal of value moves 1 %, so ±40 * y_invertal
@@ -318,8 +330,8 @@ namespace RC_4H
         /// Draws one logger's readings as joined segments. Each segment runs from the previous
         /// point to the current one and takes the pen of the current reading's class: out of range,
         /// at or past a limit, or normal. condition picks what is drawn. 1 and 2 draw the
-        /// temperature series, with 2 also drawing special-event markers. 3 draws humidity. Any
-        /// other value falls through to the temperature branch at the end.
+        /// temperature series, with 1 also drawing humidity and 2 special-event markers. 3 draws
+        /// humidity. Any other value falls through to the temperature branch at the end.
         /// </summary>
         public void drawCurve(DataTable datatable, int key, Pen p_normalT, Pen p_normalH, Pen p_alarmTUp, Pen p_alarmTDown, Pen p_alarmH, Pen p_wrong, int condition)
         {
@@ -439,6 +451,10 @@ namespace RC_4H
                         else
                         {
                             graph_Curve.DrawLine(p_normalT, point, point2);
+                        }
+                        if (datatable.Rows[i]["hum"].GetType() != typeof(DBNull))
+                        {
+                            graph_Curve.DrawLine(p_normalH, point3, point4);
                         }
                     }
                     else if (condition == 2)

@@ -634,55 +634,55 @@ namespace RC_4H
                     }
                 }
 
-                if (i == 1)  //统一记录器显示
+                // The statistics of the shown loggers are worked out in every mode; modes 0 and 2
+                // also take the axis from them.
+                for (j = 0; j < Communal.Dic_GetPar.Count; j++)
                 {
-                    y_max = (float)Communal.Dic_GetPar[0].Sgl_maxT;
-                    y_min = Communal.Dic_GetPar[0].Sgl_minT;
+                    if (y_max < (float)(Communal.Dic_GetPar[j].Sgl_maxT))
+                    {
+                        y_max = (float)(Communal.Dic_GetPar[j].Sgl_maxT);
+                        Communal.statisticalMaxT = Communal.Dic_GetPar[j].MaxVTime;
+                        Communal.statisticalMaxSerial = Communal.Dic_GetPar[j].ProduceCode + Communal.Dic_GetPar[j].SerialNum;
+                    }
+                    if (y_min > (float)(Communal.Dic_GetPar[j].Sgl_minT))
+                    {
+                        y_min = (float)(Communal.Dic_GetPar[j].Sgl_minT);
+                        Communal.statisticalMinT = Communal.Dic_GetPar[j].MinVTime;
+                        Communal.statisticalMinSerial = Communal.Dic_GetPar[j].ProduceCode + Communal.Dic_GetPar[j].SerialNum;
+                    }
+                    y_avg = y_avg + (float)(Communal.Dic_GetPar[j].Sgl_averageT) * Communal.Dic_GetPar[j].ActualNumber;
+                    y_avgTem = y_avgTem + (float)Communal.Dic_GetPar[j].ActualNumber;
                     Communal.Y_MaxV = y_max;
                     Communal.Y_MinV = y_min;
-                    p_m_Y = (float)((Communal.Y_MaxV + Communal.Y_MinV) / 2d);  //求出温升的Y轴最大值和最小值的平均值
-                    y_invertal = (float)((Communal.Y_MaxV - Communal.Y_MinV) / 80d);  //Y轴分为80份
                 }
-                else if (i == 2 || i == 0)
+                // Overall average is weighted by each logger's ActualNumber. If every count is
+                // zero this divides 0 by 0 and gives NaN.
+                Communal.statisticalAverageV = y_avg / y_avgTem;
+                Communal.statisticalMaxV = y_max;
+                Communal.statisticalMinV = y_min;
+                if (i == 1 || i == 3)  //统一记录器显示
                 {
+                    // Humidity has the axis to itself (3) or shares it with the temperature of the
+                    // one logger (1).
+                    if (i == 3)
+                    {
+                        y_max = -50f;
+                        y_min = 170f;
+                    }
                     for (j = 0; j < Communal.Dic_GetPar.Count; j++)
                     {
-                        if (y_max < (float)(Communal.Dic_GetPar[j].Sgl_maxT))
+                        object hum = Communal.Dic_GetPar[j].RecordDT.Compute("Max(hum)", "");
+                        if (hum != DBNull.Value)
                         {
-                            y_max = (float)(Communal.Dic_GetPar[j].Sgl_maxT);
-                            Communal.statisticalMaxT = Communal.Dic_GetPar[j].MaxVTime;
-                            Communal.statisticalMaxSerial = Communal.Dic_GetPar[j].ProduceCode + Communal.Dic_GetPar[j].SerialNum;
+                            y_max = Math.Max(y_max, Convert.ToSingle(hum));
+                            y_min = Math.Min(y_min, Convert.ToSingle(Communal.Dic_GetPar[j].RecordDT.Compute("Min(hum)", "")));
                         }
-                        if (y_min > (float)(Communal.Dic_GetPar[j].Sgl_minT))
-                        {
-                            y_min = (float)(Communal.Dic_GetPar[j].Sgl_minT);
-                            Communal.statisticalMinT = Communal.Dic_GetPar[j].MinVTime;
-                            Communal.statisticalMinSerial = Communal.Dic_GetPar[j].ProduceCode + Communal.Dic_GetPar[j].SerialNum;
-                        }
-                        y_avg = y_avg + (float)(Communal.Dic_GetPar[j].Sgl_averageT) * Communal.Dic_GetPar[j].ActualNumber;
-                        y_avgTem = y_avgTem + (float)Communal.Dic_GetPar[j].ActualNumber;
-                        Communal.Y_MaxV = y_max;
-                        Communal.Y_MinV = y_min;
                     }
-                    // Overall average is weighted by each logger's ActualNumber. If every count is
-                    // zero this divides 0 by 0 and gives NaN.
-                    Communal.statisticalAverageV = y_avg / y_avgTem;
-                    p_m_Y = (float)((Communal.Y_MaxV + Communal.Y_MinV) / 2d);
-                    y_invertal = (float)((Communal.Y_MaxV - Communal.Y_MinV) / 80d);
+                    Communal.Y_MaxV = y_max;
+                    Communal.Y_MinV = y_min;
                 }
-                else if (i == 3)  ////当表格中的机器型号不统一的时候 以下设置Y轴的坐标
-                {
-                    // This mode never reads the loggers. It sets the limits from the initial -50 /
-                    // 170 values, so p_m_Y becomes 60 and the span is negative.
-                    for (j = 0; j < Communal.Dic_GetPar.Count; j++)
-                    {
-                        //Y轴中心点坐标在表格浏览的时候需要最大和最小温度时显示图形中间  绘制背景图也需要用
-                        Communal.Y_MaxV = y_max;
-                        Communal.Y_MinV = y_min;
-                    }
-                    p_m_Y = (float)((Communal.Y_MaxV + Communal.Y_MinV) / 2d);  //求出温升的Y轴最大值和最小值的平均值
-                    y_invertal = (float)((Communal.Y_MaxV - Communal.Y_MinV) / 80d);  //Y轴分为80份
-                }
+                p_m_Y = (float)((Communal.Y_MaxV + Communal.Y_MinV) / 2d);  //求出温升的Y轴最大值和最小值的平均值
+                y_invertal = (float)((Communal.Y_MaxV - Communal.Y_MinV) / 80d);  //Y轴分为80份
                 // A range under 2 degrees, which also includes a negative range, is replaced by a
                 // 2-degree span (0.025 * 80).
                 if (y_invertal * 80 < 2)

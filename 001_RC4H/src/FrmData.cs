@@ -276,15 +276,10 @@ namespace RC_4H
             rad2.Text = Language.LNG_Temperature;
             rad3.Text = Language.LNG_Humidity;
             rad1.Checked = true;
-            int x = 480;
             foreach (RadioButton rb in new RadioButton[] { rad1, rad2, rad3 })
             {
                 rb.AutoSize = true;
-                rb.Location = new Point(x, 6);
                 rb.CheckedChanged += new EventHandler(rb_CheckedChanged);
-                pnl_Tool.Controls.Add(rb);
-                rb.BringToFront();
-                x += rb.PreferredSize.Width + 4;
             }
         }
 
@@ -312,6 +307,15 @@ namespace RC_4H
             lb_StopMode.Text = Language.LNG_StopByButton;
             lb_MTK.Text = Language.LNG_MKT;
             btn_SpecialEvent.Text = Language.LNG_Special;
+            // The display modes go in the empty strip of the title bar, left of the minimize and
+            // close pictures, once the form is scaled.
+            int x = picMinimize.Left;
+            foreach (RadioButton rb in new RadioButton[] { rad3, rad2, rad1 })
+            {
+                pnl_Title.Controls.Add(rb);
+                x -= rb.Width + 4;
+                rb.Location = new Point(x, -2);
+            }
             setPens();
             Communal.SetTempV(Communal.TemUnit);
             timer2.Start();
@@ -512,7 +516,6 @@ namespace RC_4H
             }
             cur_x = e.X;
             pic_line = true;
-            shouImmediateData(cur_x);
             DrawTem = true;
             immediateX = e.X + 5;
             immediateY = e.Y;
@@ -676,8 +679,8 @@ namespace RC_4H
             else if (Communal.DicInformation.Count > 1)
             {
                 lb_statisticalAverageV.Text = Communal.statisticalAverageV.ToString("0.0");
-                lb_statisticalMaxV.Text = Communal.Y_MaxV.ToString("0.0");
-                lb_statisticalMinV.Text = Communal.Y_MinV.ToString("0.0");
+                lb_statisticalMaxV.Text = Communal.statisticalMaxV.ToString("0.0");
+                lb_statisticalMinV.Text = Communal.statisticalMinV.ToString("0.0");
                 lb_staMaxTime.Text = Communal.statisticalMaxT.ToString(format, dtfi);
                 lb_staMinTime.Text = Communal.statisticalMinT.ToString(format, dtfi);
                 lb_staMaxTName.Text = Communal.statisticalMaxSerial;
@@ -713,6 +716,9 @@ namespace RC_4H
             // Special events are drawn only when a single logger is shown.
             btn_SpecialEvent.Visible = n == 1;
             colourLogButtons();
+            // The valid range follows the unit of the shown data; the cursor line of the old data goes.
+            Communal.SetTempV(Communal.TemUnit);
+            pic_line = false;
             getCruveParamete(1);
             dgvfresh = true;
         }

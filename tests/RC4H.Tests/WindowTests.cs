@@ -105,8 +105,87 @@ namespace RC4H.Tests
                 Assert.True(TestSupport.Field<Panel>(frm, "pnlMultiplex").Visible);
                 Assert.False(TestSupport.Field<Panel>(frm, "pnlSingle").Visible);
                 Assert.Equal("30.0", frm.lb_statisticalMaxV.Text);
+                // The humidity mode shows the same statistics of the temperatures.
+                TestSupport.Field<RadioButton>(frm, "rad3").Checked = true;
+                TestSupport.Call(frm, "tim_Cruve_Tick", frm, EventArgs.Empty);
+                Assert.Equal("30.0", frm.lb_statisticalMaxV.Text);
+                Assert.Equal("16.0", frm.lb_statisticalMinV.Text);
+                Assert.Equal("21.5", frm.lb_statisticalAverageV.Text);
                 Assert.True(TestSupport.Field<Button>(frm, "btn_Log2").Visible);
                 Assert.False(TestSupport.Field<Button>(frm, "btn_SpecialEvent").Visible);
+            }
+        }
+
+        /// <summary>
+        /// Pixels of the colour inside the plot area of the drawn chart, below the legend.
+        /// </summary>
+        static int Pixels(FrmData frm, Color color)
+        {
+            Bitmap bmp = TestSupport.Field<Bitmap>(frm, "bmp_Frame");
+            int n = 0;
+            for (int x = bmp.Width / 20 + 1; x < bmp.Width * 19 / 20; x++)
+            {
+                for (int y = bmp.Height / 10; y < bmp.Height * 9 / 10; y++)
+                {
+                    n += bmp.GetPixel(x, y).ToArgb() == color.ToArgb() ? 1 : 0;
+                }
+            }
+            return n;
+        }
+
+        [Fact]
+        public void DisplayModesDrawTemperatureAndHumidityTemperatureOrHumidity()
+        {
+            using (FrmData frm = ShowLoaded(new float[] { 20, 22, 24 }))
+            {
+                // One RC-4HA logger, its humidity inside the limits as its temperature is.
+                Communal.DicInformation[0].Model = "RC-4HA";
+                for (int k = 0; k < 3; k++)
+                {
+                    Communal.DicInformation[0].RecordDT.Rows[k]["hum"] = 16f + k;
+                }
+                TestSupport.Call(frm, "showLoadedData");
+                TestSupport.Call(frm, "tim_Cruve_Tick", frm, EventArgs.Empty);
+                Assert.Equal(new[] { 24f, 16f }, new[] { Communal.Y_MaxV, Communal.Y_MinV });
+                Assert.NotEqual(0, Pixels(frm, Communal.Curve1_color));
+                Assert.NotEqual(0, Pixels(frm, Communal.Curve2_color));
+
+                TestSupport.Field<RadioButton>(frm, "rad3").Checked = true;
+                TestSupport.Call(frm, "tim_Cruve_Tick", frm, EventArgs.Empty);
+                Assert.Equal(new[] { 18f, 16f }, new[] { Communal.Y_MaxV, Communal.Y_MinV });
+                Assert.Equal(0, Pixels(frm, Communal.Curve1_color));
+                Assert.NotEqual(0, Pixels(frm, Communal.Curve2_color));
+
+                TestSupport.Field<RadioButton>(frm, "rad2").Checked = true;
+                TestSupport.Call(frm, "tim_Cruve_Tick", frm, EventArgs.Empty);
+                Assert.Equal(new[] { 24f, 20f }, new[] { Communal.Y_MaxV, Communal.Y_MinV });
+                Assert.NotEqual(0, Pixels(frm, Communal.Curve1_color));
+                Assert.Equal(0, Pixels(frm, Communal.Curve2_color));
+            }
+        }
+
+        [Fact]
+        public void GridLinesFallOnMultiplesOfTheirStep()
+        {
+            // 13..33 gives a step of 5 from a lower edge of 13.
+            using (FrmData frm = ShowLoaded(new float[] { 13, 21, 33 }))
+            {
+                Bitmap bmp = TestSupport.Field<Bitmap>(frm, "bmp_Frame");
+                float centre = TestSupport.Field<float>(frm, "p_m_Y");
+                float step = TestSupport.Field<float>(frm, "y_invertal");
+                Assert.Equal(0.25f, step);
+                int ticks = 0;
+                // Each tick left of the plot stands at its grid value, by drawFrame's value-to-pixel mapping.
+                for (int y = 0; y < bmp.Height; y++)
+                {
+                    if (bmp.GetPixel(bmp.Width * 48 / 1000, y).ToArgb() == Color.Black.ToArgb())
+                    {
+                        double value = centre - (y * 100.0 / bmp.Height - 50) * step;
+                        Assert.InRange(Math.Abs(value - 5 * Math.Round(value / 5)), 0, 100.0 / bmp.Height * step);
+                        ticks++;
+                    }
+                }
+                Assert.Equal(4, ticks);
             }
         }
 
