@@ -581,12 +581,16 @@ namespace RC_4H
             para.AlarmEventDown = 0;
             para.FirstTiggeredUp = string.Empty;
             para.FirstTiggeredDown = string.Empty;
+            // The rows are built first and added at once: one Rows.Add a record is slow.
+            DataGridViewRow[] rows = new DataGridViewRow[para.RecordDT.Rows.Count];
+            int maxK = 0, minK = 0;
             for (int k = 0; k < para.RecordDT.Rows.Count; k++)
             {
                 System.Data.DataRow r = para.RecordDT.Rows[k];
                 float temp = Convert.ToSingle(r["temp"]);
                 DateTime time = (DateTime)r["time"];
-                dgv.Rows.Add(r["id"], time.ToString(Communal.datetype, dtfi), time.ToString(Communal.timetype, dtfi), r["hum"], r["mark"], temp);
+                rows[k] = new DataGridViewRow();
+                rows[k].CreateCells(dgv, r["id"], time.ToString(Communal.datetype, dtfi), time.ToString(Communal.timetype, dtfi), r["hum"], r["mark"], temp);
                 if (k == 0)
                 {
                     para.Dt_beginTime = time;
@@ -596,13 +600,13 @@ namespace RC_4H
                 {
                     para.Sgl_maxT = temp;
                     para.MaxVTime = time;
-                    para.MaxRow = dgv.Rows[k];
+                    maxK = k;
                 }
                 if (k == 0 || temp < para.Sgl_minT)
                 {
                     para.Sgl_minT = temp;
                     para.MinVTime = time;
-                    para.MinRow = dgv.Rows[k];
+                    minK = k;
                 }
                 sum += temp;
                 // An alarm event is a run of readings at or past the limit; it counts when the run starts.
@@ -626,6 +630,12 @@ namespace RC_4H
                 }
                 inDown = temp <= para.DownlimitT;
                 downCount += inDown ? 1 : 0;
+            }
+            dgv.Rows.AddRange(rows);
+            if (rows.Length > 0)
+            {
+                para.MaxRow = dgv.Rows[maxK];
+                para.MinRow = dgv.Rows[minK];
             }
             para.Int_dataCount = para.RecordDT.Rows.Count;
             para.Sgl_averageT = (float)Math.Round(sum / para.Int_dataCount, 1);
@@ -1040,6 +1050,10 @@ namespace RC_4H
             // A new date or time format shows in the summary and on the time axis.
             if (Communal.DicInformation.Count > 0)
             {
+                for (int k = 0; k < Communal.DicInformation.Count; k++)
+                {
+                    InitializeDGV(k);
+                }
                 dgvfresh = true;
             }
         }

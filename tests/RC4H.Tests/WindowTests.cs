@@ -67,6 +67,8 @@ namespace RC4H.Tests
                 Assert.Equal(27f, p.Sgl_maxT);
                 Assert.Equal(Start.AddMinutes(2), p.MaxVTime);
                 Assert.Equal(14f, p.Sgl_minT);
+                Assert.Equal(27f, p.MaxRow.Cells[5].Value);
+                Assert.Equal(14f, p.MinRow.Cells[5].Value);
                 Assert.Equal(21.7f, p.Sgl_averageT);
                 Assert.Equal(2, p.AlarmEventUp);
                 Assert.Equal(1, p.AlarmEventDown);
@@ -89,6 +91,27 @@ namespace RC4H.Tests
                 Assert.True(log1.Visible);
                 Assert.Equal("P123", log1.Text);
                 Assert.Equal(Communal.Curve1_color.ToArgb(), log1.BackColor.ToArgb());
+
+                // A date format saved in the settings shows in First Triggered once they close.
+                using (Timer settings = new Timer())
+                {
+                    settings.Tick += delegate
+                    {
+                        foreach (Form f in new ArrayList(Application.OpenForms))
+                        {
+                            if (f is frmEmailSet)
+                            {
+                                Communal.datetype = "dd/MM/yyyy";
+                                f.DialogResult = DialogResult.OK;
+                            }
+                        }
+                    };
+                    settings.Start();
+                    TestSupport.Call(frm, "picNext_Click", frm, EventArgs.Empty);
+                }
+                TestSupport.Call(frm, "tim_Cruve_Tick", frm, EventArgs.Empty);
+                Communal.datetype = "yyyy-MM-dd";
+                Assert.Equal("06/05/2024 07:04:00", frm.lb_TiggeredDown.Text);
             }
         }
 
