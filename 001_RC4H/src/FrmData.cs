@@ -557,7 +557,7 @@ namespace RC_4H
         {
             // frmEmailSet has saved new colours into Communal; redraw the shown curve in them.
             instance.setPens();
-            instance.colourLogButtons();
+            instance.colorLogButtons();
             instance.dgvfresh = true;
         }
 
@@ -712,7 +712,7 @@ namespace RC_4H
             }
             // Special events are drawn only when a single logger is shown.
             btn_SpecialEvent.Visible = n == 1;
-            colourLogButtons();
+            colorLogButtons();
             getCruveParamete(1);
             dgvfresh = true;
         }
@@ -721,7 +721,7 @@ namespace RC_4H
         /// Colours the log buttons and the special-event button as chk_CheckedChanged does: the
         /// curve colour when shown, the plain button colours when not.
         /// </summary>
-        private void colourLogButtons()
+        private void colorLogButtons()
         {
             Button[] btns = { btn_Log1, btn_Log2, btn_Log3, btn_Log4, btn_Log5, btn_Log6, btn_SpecialEvent };
             bool[] shown = { drawLog1, drawLog2, drawLog3, drawLog4, drawLog5, drawLog6, drawSpecialEvent };
