@@ -18,7 +18,7 @@
 //   highH, lowH, calH   humidity alarm limits and calibration in %RH
 //   user      user text, up to 100 bytes;  id  ID, up to 10 letters or digits
 //   status    0 not started, 1 started, 2 stopped, 3 delayed start
-//   start     start of the log, yyyy-MM-dd HH:mm:ss
+//   start     start of the log, yyyy-MM-dd HH:mm:ss (of a delayed start, the time it was set)
 //   clock     the logger's clock minus the PC's, in seconds
 // A reading is "temperature humidity mark" (temperature in °C, humidity in %RH, special-event
 // mark 0 or 1), or "temperature mark" on a model without humidity.
@@ -28,7 +28,7 @@
 // parameter block and to 2 the record packets, as RC_4H.Comm describes them; the reply to 3..6
 // is the code alone. The set commands carry their values at the offsets of the parameter block;
 // they change the state and write the file back (its comments are not kept). Setting parameters
-// clears the readings and starts a new log at the logger's clock plus the delay.
+// clears the readings and starts a new log at the logger's clock; a delay comes on top of it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -128,7 +128,7 @@ namespace RC12
                     state["lowH"] = tenths(c, 155);
                     state["calH"] = tenths(c, 157);
                     readings.Clear();
-                    state["start"] = clock().AddHours(num("delay")).ToString("yyyy-MM-dd HH:mm:ss", inv);
+                    state["start"] = clock().ToString("yyyy-MM-dd HH:mm:ss", inv);
                     state["status"] = num("delay") > 0 ? "3" : "1";
                     break;
                 case 4:
