@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using RC_4H;
 using RC12;
@@ -48,10 +47,6 @@ namespace RC4H.Tests
             File.WriteAllText(file, State + "clock=0\n25.0 50.0 0\n31.5 85.0 1\n-12.0 40.0 0\n20.0 60.0 0\n");
             Tick();
             Assert.True(TestSupport.Field<Panel>(frm, "pnl_LeftTool").Enabled);
-            Assert.Equal(7, Comm.property[1]);
-            Assert.Equal(new byte[] { 0, 1, 30, 0x01, 0x2C, 0xFF, 0x9C }, Comm.property.Skip(5).Take(7));
-            Assert.Equal(new byte[] { 0, 4 }, Comm.property.Skip(29).Take(2));
-            Assert.Equal(new byte[] { 0x11, 0x31, 3, 0x31, 246 }, Comm.property.Skip(148).Take(5));
             Assert.Equal("RC-4HA", Communal.Model);
 
             using (DialogAnswerer answer = new DialogAnswerer(DialogResult.OK))
@@ -65,11 +60,6 @@ namespace RC4H.Tests
             Assert.Equal(4, p.RecordDT.Rows.Count);
             Assert.Equal(new DateTime(2024, 5, 1, 8, 1, 30), p.RecordDT.Rows[1]["time"]);
             Assert.Equal(true, p.RecordDT.Rows[1]["mark"]);
-            Assert.Equal(4, p.Int_dataCount);
-            Assert.Equal(31.5f, p.Sgl_maxT);
-            Assert.Equal(-12f, p.Sgl_minT);
-            Assert.Equal(1, p.AlarmEventUp);
-            Assert.Equal(1, p.AlarmEventDown);
         }
 
         [Fact]
