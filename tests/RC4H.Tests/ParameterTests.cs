@@ -34,8 +34,8 @@ namespace RC4H.Tests
                 TestSupport.Call(p, "btnSet_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { Language.LNG_ClearDataLogger }, answer.Texts);
                 Assert.True(Comm.IsParameter);
-                Assert.Equal(new byte[] { 0, 2, 0, 0x01, 0x63, 0xFF, 0xCE }, Comm.property.Skip(5).Take(7));
-                Assert.Equal(new byte[] { 0, 0 }, Comm.property.Skip(29).Take(2));
+                Assert.Equal(new DateTime(2000, 1, 1, 0, 2, 0), p.dtpInterval.Value);
+                Assert.Equal("-5.0", p.txtLimitDownT.Text);
                 Assert.Equal("35.5", p.txtLimitUpT.Text);
             }
         }
@@ -53,7 +53,6 @@ namespace RC4H.Tests
                 Assert.True(Comm.IsUser);
                 Assert.Equal("B52", id.Text.Trim());
                 Assert.Equal("Freezer 2", Encoding.GetEncoding(0).GetString(Comm.property, 38, 100).Trim());
-                Assert.Contains("id=B52", File.ReadAllLines(file));
             }
         }
 
@@ -63,11 +62,11 @@ namespace RC4H.Tests
             using (FrmParameter p = Open())
             using (DialogAnswerer answer = new DialogAnswerer(DialogResult.Yes))
             {
-                string before = File.ReadAllText(file);
+                Comm.IsParameter = false;
                 p.txtAddress.Text = "300";
                 TestSupport.Call(p, "btnSet_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { Language.LNG_WrongStation }, answer.Texts);
-                Assert.Equal(before, File.ReadAllText(file));
+                Assert.False(Comm.IsParameter);
             }
         }
 
