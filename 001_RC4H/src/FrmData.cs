@@ -999,28 +999,31 @@ namespace RC_4H
             // The frame now holds every curve; the next tick redraws the ones the user shows.
             dgvfresh = true;
             Document doc = new Document(PageSize.A4);
-            PdfWriter.GetInstance(doc, new FileStream(fileName, FileMode.Create));
-            doc.Open();
-            doc.Add(new Paragraph(Communal.strs, FontFactory.GetFont(FontFactory.COURIER, 9)));
-            iTextSharp.text.Image curve = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "tmp.jpg"));
-            curve.ScaleToFit(doc.PageSize.Width - doc.LeftMargin - doc.RightMargin, doc.PageSize.Height);
-            doc.Add(curve);
-            PdfPTable table = new PdfPTable(Communal.DCCount);
-            table.SetWidths(new float[] { 1f, 3f, 2f, 2f });
-            table.HeaderRows = 1;
-            foreach (string head in exportHeads)
+            using (FileStream fs = new FileStream(fileName, FileMode.Create))
             {
-                table.AddCell(head);
-            }
-            for (int i = 0; i < Communal.dgArray.GetLength(0); i++)
-            {
-                for (int j = 0; j < Communal.DCCount; j++)
+                PdfWriter.GetInstance(doc, fs);
+                doc.Open();
+                doc.Add(new Paragraph(Communal.strs, FontFactory.GetFont(FontFactory.COURIER, 9)));
+                iTextSharp.text.Image curve = iTextSharp.text.Image.GetInstance(Path.Combine(Application.StartupPath, "tmp.jpg"));
+                curve.ScaleToFit(doc.PageSize.Width - doc.LeftMargin - doc.RightMargin, doc.PageSize.Height);
+                doc.Add(curve);
+                PdfPTable table = new PdfPTable(Communal.DCCount);
+                table.SetWidths(new float[] { 1f, 3f, 2f, 2f });
+                table.HeaderRows = 1;
+                foreach (string head in exportHeads)
                 {
-                    table.AddCell(Convert.ToString(Communal.dgArray[i, j]));
+                    table.AddCell(head);
                 }
+                for (int i = 0; i < Communal.dgArray.GetLength(0); i++)
+                {
+                    for (int j = 0; j < Communal.DCCount; j++)
+                    {
+                        table.AddCell(Convert.ToString(Communal.dgArray[i, j]));
+                    }
+                }
+                doc.Add(table);
+                doc.Close();
             }
-            doc.Add(table);
-            doc.Close();
         }
 
         #endregion

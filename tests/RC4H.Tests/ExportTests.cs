@@ -77,11 +77,12 @@ namespace RC4H.Tests
         }
 
         [Fact]
-        public void PdfHoldsTheSummaryTheCurveAndARowPerRecord()
+        public void PdfHoldsTheSummaryTheCurveAndARowPerRecordWhenSavedTwiceToOneFile()
         {
             using (FrmData frm = ShowUpload(80))
             {
                 string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+                TestSupport.Call(frm, "savePdf", file);
                 TestSupport.Call(frm, "savePdf", file);
                 Assert.False(Communal.export);
                 PdfReader reader = new PdfReader(file);
