@@ -334,11 +334,8 @@ namespace RC_4H
             string strsTemMin = strsTemMax + System.Environment.NewLine + Language.LNG_Temperature + Language.LNG_MinimumC + blank.PadRight(30 - myEncoding.GetByteCount(Language.LNG_Temperature + Language.LNG_MinimumC), ' ') + Communal.DicInformation[key].Sgl_minT;
             string strsTemAver = strsTemMin + System.Environment.NewLine + Language.LNG_Temperature + Language.LNG_Average + blank.PadRight(30 - myEncoding.GetByteCount(Language.LNG_Temperature + Language.LNG_Average), ' ') + Communal.DicInformation[key].Sgl_averageT;
             
-            // The padding is worked out from the alarm-limit labels, but the Max and Min labels
-            // are the ones printed. When their byte lengths differ, these two lines come out
-            // misaligned.
-            string strsuHigh = strsTemAver + System.Environment.NewLine + Language.LNG_Temperature + Language.LNG_Max + blank.PadRight(30 - myEncoding.GetByteCount(Language.LNG_Temperature + Language.LNG_AlarmUpperLimit), ' ') + Communal.DicInformation[key].UplimitT;
-            string strsuLow = strsuHigh + System.Environment.NewLine + Language.LNG_Temperature + Language.LNG_Min + blank.PadRight(30 - myEncoding.GetByteCount(Language.LNG_Temperature + Language.LNG_AlarmLowerLimit), ' ') + Communal.DicInformation[key].DownlimitT;
+            string strsuHigh = strsTemAver + System.Environment.NewLine + Language.LNG_Temperature + Language.LNG_AlarmUpperLimit + blank.PadRight(30 - myEncoding.GetByteCount(Language.LNG_Temperature + Language.LNG_AlarmUpperLimit), ' ') + Communal.DicInformation[key].UplimitT;
+            string strsuLow = strsuHigh + System.Environment.NewLine + Language.LNG_Temperature + Language.LNG_AlarmLowerLimit + blank.PadRight(30 - myEncoding.GetByteCount(Language.LNG_Temperature + Language.LNG_AlarmLowerLimit), ' ') + Communal.DicInformation[key].DownlimitT;
             string strsJudge = strsuLow;
             string str9 = "";
             str9 = strsJudge;
