@@ -883,7 +883,7 @@ namespace RC_4H
         private void picInquery_Click(object sender, EventArgs e)
         {
             frmselect = new RC12.FrmDataSelect();
-            if (frmselect.ShowDialog() == DialogResult.OK)
+            if (frmselect.ShowDialog() == DialogResult.OK && frmselect.DataNames.Count > 0)
             {
                 dataTableLoad(frmselect.DataNames);
                 showLoadedData();

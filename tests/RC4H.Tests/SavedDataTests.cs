@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using RC12;
@@ -53,6 +54,38 @@ namespace RC4H.Tests
             Assert.Equal(2, Communal.DicInformation.Count);
             Assert.Equal(2, Communal.DicInformation[0].RecordDT.Rows.Count);
             Assert.Equal(23f, (float)Communal.DicInformation[1].RecordDT.Rows[0]["temp"]);
+        }
+
+        [Fact]
+        public void QueryOkWithNothingCheckedLeavesTheLoadedDataAsItWas()
+        {
+            TestSupport.FreshDatabase();
+            bool answered = false;
+            using (FrmData frm = new FrmData())
+            using (Timer query = new Timer())
+            {
+                frm.Show();
+                SaveUpload(frm, "Up1", 20f, 21f);
+                TestSupport.Call(frm, "dataTableLoad", new ArrayList { "Up1" });
+                TestSupport.Call(frm, "showLoadedData");
+                RC12Parameter shown = Communal.DicInformation[0];
+                query.Tick += delegate
+                {
+                    foreach (Form f in new ArrayList(Application.OpenForms))
+                    {
+                        if (f.Modal && f is FrmDataSelect)
+                        {
+                            answered = true;
+                            TestSupport.Call(f, "btnOK_Click", null, EventArgs.Empty);
+                        }
+                    }
+                };
+                query.Start();
+                TestSupport.Call(frm, "picInquery_Click", frm, EventArgs.Empty);
+                Assert.True(answered);
+                Assert.Single(Communal.DicInformation);
+                Assert.Same(shown, Communal.DicInformation[0]);
+            }
         }
 
         [Fact]
