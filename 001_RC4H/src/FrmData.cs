@@ -894,7 +894,7 @@ namespace RC_4H
         {
             if (Communal.DicInformation.Count == 0)
             {
-                MessageBox.Show(Language.LNG_NoData);
+                MessageBox.Show(Language.LNG_NoData, Language.LNG_Prompts);
                 return;
             }
             frmDetailData = new RC12.FrmDetailedData();
