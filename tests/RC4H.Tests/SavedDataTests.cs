@@ -136,6 +136,7 @@ namespace RC4H.Tests
             {
                 detail.Show();
                 Assert.Equal(2, detail.dgvData.Rows.Count);
+                Assert.Equal(40f, detail.dgvData.Rows[0].Cells[3].Value);
                 Assert.Equal(2, detail.dgvData.Rows[1].Cells[0].Value);
                 Assert.Equal("06/05/2024 07:13", detail.dgvData.Rows[1].Cells[1].Value);
                 Assert.Equal(21.5f, detail.dgvData.Rows[1].Cells[2].Value);

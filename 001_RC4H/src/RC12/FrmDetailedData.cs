@@ -25,10 +25,15 @@ namespace RC12
             dgvData.Columns.Add("temp", Language.LNG_Temperature);
             dgvData.Columns.Add("hum", Language.LNG_Humidity);
             dgvData.Columns.Add("mark", Language.LNG_Special);
-            foreach (DataRow r in Communal.DicInformation[Communal.frmDataSelectdDgv].RecordDT.Rows)
+            DataRowCollection records = Communal.DicInformation[Communal.frmDataSelectdDgv].RecordDT.Rows;
+            DataGridViewRow[] rows = new DataGridViewRow[records.Count];
+            for (int k = 0; k < records.Count; k++)
             {
-                dgvData.Rows.Add(r["id"], ((DateTime)r["time"]).ToString(Communal.datetype + " " + Communal.timetype, dtfi), r["temp"], r["hum"], r["mark"]);
+                DataRow r = records[k];
+                rows[k] = new DataGridViewRow();
+                rows[k].CreateCells(dgvData, r["id"], ((DateTime)r["time"]).ToString(Communal.datetype + " " + Communal.timetype, dtfi), r["temp"], r["hum"], r["mark"]);
             }
+            dgvData.Rows.AddRange(rows);
         }
     }
 }
