@@ -143,11 +143,9 @@ namespace RC_4H
             string str = "insert into [" + (tName ?? string.Empty).Replace("]", "]]") + "](";
             for (int k = 0; k <= dt.Columns.Count - 1; k++)
             {
-                // Columns named "num" or starting with "u" are left out of the column list, but
-                // only "num" is left out of the values list and the parameters below. A table with
-                // a "u..." column therefore ends up with more values than columns and the insert
-                // fails, so the two filters must be kept in step.
-                if ((dt.Columns[k].ColumnName != "num" & !dt.Columns[k].ColumnName.StartsWith("u")))
+                // Columns named "num" are left out of the column list, as they are of the values
+                // list and the parameters below; the two filters must be kept in step.
+                if ((dt.Columns[k].ColumnName != "num"))
                 {
                     str = str + dt.Columns[k].ColumnName + ",";
                 }

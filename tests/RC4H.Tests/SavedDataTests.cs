@@ -57,6 +57,25 @@ namespace RC4H.Tests
         }
 
         [Fact]
+        public void SaveDBWritesEveryColumnButNum()
+        {
+            TestSupport.FreshDatabase();
+            Assert.True(Communal.WriteDT("create table [U1] (id int, unit real)"));
+            DataTable dt = new DataTable();
+            dt.Columns.Add("num", typeof(int));
+            dt.Columns.Add("id", typeof(int));
+            dt.Columns.Add("unit", typeof(float));
+            dt.Rows.Add(9, 1, 2.5f);
+            using (FrmData frm = new FrmData())
+            {
+                TestSupport.Call(frm, "saveDB", dt, new System.Data.SqlServerCe.SqlCeDataAdapter(), "U1");
+            }
+            DataTable back = new DataTable();
+            Communal.ReadDT_ADP("select * from [U1]", back);
+            Assert.Equal(2.5f, (float)back.Rows[0]["unit"]);
+        }
+
+        [Fact]
         public void QueryOkWithNothingCheckedLeavesTheLoadedDataAsItWas()
         {
             TestSupport.FreshDatabase();
