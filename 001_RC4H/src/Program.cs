@@ -23,8 +23,8 @@ namespace RC_4H
             Application.SetCompatibleTextRenderingDefault(false);
             string processName = Process.GetCurrentProcess().ProcessName;//当前进程的名字
             Process[] ps = Process.GetProcessesByName(processName);
-            // The status file is set to "1" before either check runs, and a refused start sets it
-            // back to "0".
+            // The status file is set to "1" before either check runs, and a refused start keeps it
+            // at "1", since the copy that refused it is running.
             Communal.writeTxt("1");
             #region 判断程序是否重复执行
             // A second copy is refused by two checks. The named mutex is not newly created when
@@ -35,7 +35,7 @@ namespace RC_4H
                 if (ps.Length > 1)//判断程序进程数
                 {
                     MessageBox.Show("Program has been started!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    Communal.writeTxt("0");
+                    Communal.writeTxt("1");
                     Application.Exit();
                 }
                 else
@@ -48,7 +48,7 @@ namespace RC_4H
             else
             {
                 MessageBox.Show("Program has been started!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                Communal.writeTxt("0");
+                Communal.writeTxt("1");
             }
             #endregion
 

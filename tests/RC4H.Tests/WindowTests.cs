@@ -57,6 +57,20 @@ namespace RC4H.Tests
         }
 
         [Fact]
+        public void ASecondStartIsRefusedAndLeavesTheStatusOfTheFirst()
+        {
+            Communal.writeTxt("1");
+            using (System.Threading.Mutex first = new System.Threading.Mutex(true, Application.UserAppDataPath.Replace("\\", "_")))
+            using (DialogAnswerer answerer = new DialogAnswerer(DialogResult.OK))
+            {
+                TestSupport.Call(typeof(FrmData).Assembly.GetType("RC_4H.Program"), "Main");
+                Assert.Equal(new[] { "Program has been started!" }, answerer.Texts);
+                first.ReleaseMutex();
+            }
+            Assert.Equal("1", File.ReadAllText(Path.Combine(Application.StartupPath, "State.txt")));
+        }
+
+        [Fact]
         public void OneUploadGivesItsSummaryAndAlarms()
         {
             // Over 25 twice (26 27, then 25), under 15 once.
