@@ -385,9 +385,13 @@ namespace RC_4H
                             {
                                 drawImmediatelyValue = immediateNum + System.Environment.NewLine + immediateTem + Communal.TemUnit + System.Environment.NewLine + immediateTime;
                                 PointF point = new PointF(immediateX, immediateY);
-                                graph_pic.DrawString(drawImmediatelyValue, new Font("Arial", 8), new Pen(Color.Red, 1f).Brush, point);
+                                using (Font font = new Font("Arial", 8))
+                                {
+                                    graph_pic.DrawString(drawImmediatelyValue, font, Brushes.Red, point);
+                                }
                             }
                         }
+                        graph_pic.Dispose();
                     }
                 }
                 // The tick is polled constantly, so any exception here, such as no tab being
@@ -428,6 +432,7 @@ namespace RC_4H
                         shouImmediateData(cur_x);
                         graph_pic.DrawLine(Pens.Silver, cur_x, (int)(picCurve.Height * 0.1) - 5, cur_x, (int)(picCurve.Height * 0.9) + 5);
                     }
+                    graph_pic.Dispose();
                 }
             }
             catch (Exception exc)

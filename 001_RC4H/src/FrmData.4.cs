@@ -11,7 +11,15 @@ namespace RC_4H
     {
         public void drawChart(int X)
         {
-            // New bitmaps are made on every call so they match the current size of picCurve.
+            // New bitmaps are made on every call so they match the current size of picCurve; those
+            // of the last call are released first.
+            if (bmp_Curve != null)
+            {
+                graph_Curve.Dispose();
+                graph_Frame.Dispose();
+                bmp_Curve.Dispose();
+                bmp_Frame.Dispose();
+            }
             bmp_Curve = new Bitmap(picCurve.Width, picCurve.Height);
             bmp_Frame = new Bitmap(picCurve.Width, picCurve.Height);
             graph_Curve = Graphics.FromImage(bmp_Curve);
@@ -243,11 +251,20 @@ namespace RC_4H
                         graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 50), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
                         graph_Frame.DrawLine(LineT, (int)((double)((float)picCurve.Width) * 0.05) + 60, (int)((double)((float)picCurve.Height) * 0.1) - 25, (int)((double)((float)picCurve.Width) * 0.05) + 70, (int)((double)((float)picCurve.Height) * 0.1) - 25);
                         graph_Frame.DrawString(Language.LNG_Over, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 100), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
-                        graph_Frame.DrawLine(new Pen(Communal.AlarmTUp_color, 6f), (int)((double)((float)picCurve.Width) * 0.05) + 110, (int)((double)((float)picCurve.Height) * 0.1) - 25, (int)((double)((float)picCurve.Width) * 0.05) + 120, (int)((double)((float)picCurve.Height) * 0.1) - 25);
+                        using (Pen legend = new Pen(Communal.AlarmTUp_color, 6f))
+                        {
+                            graph_Frame.DrawLine(legend, (int)((double)((float)picCurve.Width) * 0.05) + 110, (int)((double)((float)picCurve.Height) * 0.1) - 25, (int)((double)((float)picCurve.Width) * 0.05) + 120, (int)((double)((float)picCurve.Height) * 0.1) - 25);
+                        }
                         graph_Frame.DrawString(Language.LNG_below, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 160), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
-                        graph_Frame.DrawLine(new Pen(Communal.AlarmTDown_color, 6f), (int)((double)((float)picCurve.Width) * 0.05) + 170, (int)((double)((float)picCurve.Height) * 0.1) - 25, (int)((double)((float)picCurve.Width) * 0.05) + 180, (int)((double)((float)picCurve.Height) * 0.1) - 25);
+                        using (Pen legend = new Pen(Communal.AlarmTDown_color, 6f))
+                        {
+                            graph_Frame.DrawLine(legend, (int)((double)((float)picCurve.Width) * 0.05) + 170, (int)((double)((float)picCurve.Height) * 0.1) - 25, (int)((double)((float)picCurve.Width) * 0.05) + 180, (int)((double)((float)picCurve.Height) * 0.1) - 25);
+                        }
                         graph_Frame.DrawString(Language.LNG_Special, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 260), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
-                        graph_Frame.DrawLine(new Pen(Communal.SpecialEvent_color, 6f), (int)((double)((float)picCurve.Width) * 0.05) + 270, (int)((double)((float)picCurve.Height) * 0.1) - 25, (int)((double)((float)picCurve.Width) * 0.05) + 280, (int)((double)((float)picCurve.Height) * 0.1) - 25);
+                        using (Pen legend = new Pen(Communal.SpecialEvent_color, 6f))
+                        {
+                            graph_Frame.DrawLine(legend, (int)((double)((float)picCurve.Width) * 0.05) + 270, (int)((double)((float)picCurve.Height) * 0.1) - 25, (int)((double)((float)picCurve.Width) * 0.05) + 280, (int)((double)((float)picCurve.Height) * 0.1) - 25);
+                        }
                         drawLmitLine(Communal.Dic_GetPar[0].UplimitT, Communal.Dic_GetPar[0].DownlimitT, Communal.Dic_GetPar[0].Sgl_maxT, Communal.Dic_GetPar[0].Sgl_minT, num);
                     }
                 }
@@ -321,6 +338,9 @@ namespace RC_4H
                         }
                     }
                 }
+                font.Dispose();
+                pen.Dispose();
+                format.Dispose();
             }
             catch (Exception)
             {
@@ -481,7 +501,10 @@ namespace RC_4H
                         // single logger is shown.
                         if (Communal.Dic_GetPar.Count == 1 && (drawSpecialEvent || Communal.export) && !string.IsNullOrEmpty(datatable.Rows[i]["mark"].ToString()) && (bool)datatable.Rows[i]["mark"])
                         {
-                            graph_Curve.DrawLine(new Pen(Communal.SpecialEvent_color, 1f), point2.X, (int)((double)((float)picCurve.Height) * 0.1) - 5, point2.X, (int)((double)((float)picCurve.Height) * 0.9) + 5);
+                            using (Pen pen = new Pen(Communal.SpecialEvent_color, 1f))
+                            {
+                                graph_Curve.DrawLine(pen, point2.X, (int)((double)((float)picCurve.Height) * 0.1) - 5, point2.X, (int)((double)((float)picCurve.Height) * 0.9) + 5);
+                            }
                         }
                     }
                     else if (condition == 3)
@@ -535,6 +558,8 @@ namespace RC_4H
                 point3.X = point4.X;
                 point3.Y = point4.Y;
             }
+            // The pens are made by drawChart for this one call.
+            p_normalT.Dispose(); p_normalH.Dispose(); p_alarmTUp.Dispose(); p_alarmTDown.Dispose(); p_alarmH.Dispose(); p_wrong.Dispose();
         }
     }
 }

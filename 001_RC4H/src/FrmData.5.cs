@@ -207,6 +207,9 @@ namespace RC_4H
 
                 }
             }
+            drawFont.Dispose();
+            strFomat.Dispose();
+            writePen.Dispose();
         }
         //打印
         void print()
@@ -365,6 +368,7 @@ namespace RC_4H
             System.Drawing.Bitmap bmp_multiplex = new System.Drawing.Bitmap(bmp_Frame.Width, bmp_Frame.Height);
             System.Drawing.Graphics graph_multiplex = System.Drawing.Graphics.FromImage(bmp_multiplex);
             System.Drawing.Pen pen_graphPen = new System.Drawing.Pen(System.Drawing.Color.Black, 5);
+            System.Drawing.Font drawFont = new System.Drawing.Font("Arial", 8);
             System.Drawing.Point drawPoint = new System.Drawing.Point(0, 0);
             graph_multiplex.DrawImage(bmp_Frame, drawPoint);
             // The labels sit in fixed 120 px steps above the plot, one slot per logger position. A
@@ -372,32 +376,51 @@ namespace RC_4H
             // lookup throws.
             if (drawLog1 == true)
             {
-                graph_multiplex.DrawString(Communal.DicInformation[0].ProduceCode + Communal.DicInformation[0].SerialNum, new System.Drawing.Font("Arial", 8), new System.Drawing.Pen(Communal.Curve1_color, 1).Brush, (int)(picCurve.Width * 0.05) + 50, (int)(picCurve.Height * 0.1) - 30);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(Communal.Curve1_color))
+                {
+                    graph_multiplex.DrawString(Communal.DicInformation[0].ProduceCode + Communal.DicInformation[0].SerialNum, drawFont, brush, (int)(picCurve.Width * 0.05) + 50, (int)(picCurve.Height * 0.1) - 30);
+                }
             }
             if (drawLog2 == true)
             {
-                graph_multiplex.DrawString(Communal.DicInformation[1].ProduceCode + Communal.DicInformation[1].SerialNum, new System.Drawing.Font("Arial", 8), new System.Drawing.Pen(Communal.Curve2_color, 1).Brush, (int)(picCurve.Width * 0.05) + 170, (int)(picCurve.Height * 0.1) - 30);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(Communal.Curve2_color))
+                {
+                    graph_multiplex.DrawString(Communal.DicInformation[1].ProduceCode + Communal.DicInformation[1].SerialNum, drawFont, brush, (int)(picCurve.Width * 0.05) + 170, (int)(picCurve.Height * 0.1) - 30);
+                }
             }
             if (drawLog3 == true)
             {
-                graph_multiplex.DrawString(Communal.DicInformation[2].ProduceCode + Communal.DicInformation[2].SerialNum, new System.Drawing.Font("Arial", 8), new System.Drawing.Pen(Communal.Curve3_color, 1).Brush, (int)(picCurve.Width * 0.05) + 290, (int)(picCurve.Height * 0.1) - 30);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(Communal.Curve3_color))
+                {
+                    graph_multiplex.DrawString(Communal.DicInformation[2].ProduceCode + Communal.DicInformation[2].SerialNum, drawFont, brush, (int)(picCurve.Width * 0.05) + 290, (int)(picCurve.Height * 0.1) - 30);
+                }
             }
             if (drawLog4 == true)
             {
-                graph_multiplex.DrawString(Communal.DicInformation[3].ProduceCode + Communal.DicInformation[3].SerialNum, new System.Drawing.Font("Arial", 8), new System.Drawing.Pen(Communal.Curve4_color, 1).Brush, (int)(picCurve.Width * 0.05) + 410, (int)(picCurve.Height * 0.1) - 30);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(Communal.Curve4_color))
+                {
+                    graph_multiplex.DrawString(Communal.DicInformation[3].ProduceCode + Communal.DicInformation[3].SerialNum, drawFont, brush, (int)(picCurve.Width * 0.05) + 410, (int)(picCurve.Height * 0.1) - 30);
+                }
             }
             if (drawLog5 == true)
             {
-                graph_multiplex.DrawString(Communal.DicInformation[4].ProduceCode + Communal.DicInformation[4].SerialNum, new System.Drawing.Font("Arial", 8), new System.Drawing.Pen(Communal.Curve5_color, 1).Brush, (int)(picCurve.Width * 0.05) + 530, (int)(picCurve.Height * 0.1) - 30);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(Communal.Curve5_color))
+                {
+                    graph_multiplex.DrawString(Communal.DicInformation[4].ProduceCode + Communal.DicInformation[4].SerialNum, drawFont, brush, (int)(picCurve.Width * 0.05) + 530, (int)(picCurve.Height * 0.1) - 30);
+                }
             }
             if (drawLog6 == true)
             {
-                graph_multiplex.DrawString(Communal.DicInformation[5].ProduceCode + Communal.DicInformation[5].SerialNum, new System.Drawing.Font("Arial", 8), new System.Drawing.Pen(Communal.Curve6_color, 1).Brush, (int)(picCurve.Width * 0.05) + 650, (int)(picCurve.Height * 0.1) - 30);
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(Communal.Curve6_color))
+                {
+                    graph_multiplex.DrawString(Communal.DicInformation[5].ProduceCode + Communal.DicInformation[5].SerialNum, drawFont, brush, (int)(picCurve.Width * 0.05) + 650, (int)(picCurve.Height * 0.1) - 30);
+                }
             }
             // File.Delete does not throw when the file is missing. The old image is removed before
             // the copy is saved under the same name.
             System.IO.File.Delete(Path.Combine(Application.StartupPath, "tmp.jpg"));
             bmp_multiplex.Save(Path.Combine(Application.StartupPath, "tmp.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            drawFont.Dispose();
             bmp_multiplex.Dispose();
             graph_multiplex.Dispose();
             pen_graphPen.Dispose();
@@ -834,13 +857,13 @@ namespace RC_4H
             if (frmdataload && dgvfresh)        //framdataload=true&dgvfresh=true绘制坐标轴
             {
                 drawChart(1);
-                // A new Graphics is created on every redraw and never disposed here.
                 graph_pic = picCurve.CreateGraphics();
                 graph_pic.DrawImage(bmp_Frame, 0, 0);
                 if (pic_line)
                 {
                     graph_pic.DrawLine(System.Drawing.Pens.Silver, cur_x, (int)(picCurve.Height * 0.1) - 5, cur_x, (int)(picCurve.Height * 0.9) + 5);
                 }
+                graph_pic.Dispose();
                 str_dgv fun_str = (str_dgv)fun_tabcontrl();
                 report(0);
                 dgvfresh = false;
