@@ -48,11 +48,11 @@ namespace RC_4H
                 // truncates.
                 int tmp_ms = (int)Math.Round((cur_x * XWidth / (picCurve.Width) - XWidth / 2) * x_invertal, 0);
                 DateTime curDrawTime = p_m_time.AddSeconds(tmp_ms);
-                // With exactly two rows the search is skipped. Row 1 is picked only on an exact
-                // match with its time, and every other cursor position shows row 0.
+                // With exactly two rows the search is skipped. Row 1 is picked at or after its
+                // time, and every other cursor position shows row 0.
                 if (Communal.Dic_GetPar[0].RecordDT.Rows.Count == 2)
                 {
-                    if (curDrawTime == (DateTime)Communal.Dic_GetPar[0].RecordDT.Rows[tmpMaxID]["time"])
+                    if (curDrawTime >= (DateTime)Communal.Dic_GetPar[0].RecordDT.Rows[tmpMaxID]["time"])
                     {
                         tmpMinID = 1;
                     }
