@@ -93,9 +93,19 @@ namespace RC_4H
             return WriteDT(sql);
         }
 
+        /// <summary>
+        /// True only when the colour row was written.
+        /// </summary>
         public static bool UpDateCruveColor(string sql)
         {
-            return WriteDT(sql);
+            try
+            {
+                return new SqlCeCommand(sql, CEConn).ExecuteNonQuery() > 0;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
         #endregion
 

@@ -838,9 +838,8 @@ namespace RC_4H
 
                             sqlCmd = "UPDATE CurveColor SET Alpha='" + Curve1_color.A + "',Red='" + Curve1_color.R
                                 + "',Green='" + Curve1_color.G + "',Blue='" + Curve1_color.B + "' where num=1";
-                            // The return value is not checked. Communal is updated even if the row
-                            // was not written, and only an exception reaches the catch.
-                            Communal.UpDateCruveColor(sqlCmd);
+                            // A row that was not written stops the save before Communal changes.
+                            if (!Communal.UpDateCruveColor(sqlCmd)) throw new Exception(Language.LNG_SaveError);
 
                             Communal.Curve1_color = Curve1_color;
                             break;
@@ -848,7 +847,7 @@ namespace RC_4H
 
                             sqlCmd = "UPDATE CurveColor SET Alpha='" + Curve2_color.A + "',Red='" + Curve2_color.R
                                 + "',Green='" + Curve2_color.G + "',Blue='" + Curve2_color.B + "' where num=2";
-                            Communal.UpDateCruveColor(sqlCmd);
+                            if (!Communal.UpDateCruveColor(sqlCmd)) throw new Exception(Language.LNG_SaveError);
 
                             Communal.Curve2_color = Curve2_color;
                             break;
@@ -856,7 +855,7 @@ namespace RC_4H
 
                             sqlCmd = "UPDATE CurveColor SET Alpha='" + Curve3_color.A + "',Red='" + Curve3_color.R
                                 + "',Green='" + Curve3_color.G + "',Blue='" + Curve3_color.B + "' where num=3";
-                            Communal.UpDateCruveColor(sqlCmd);
+                            if (!Communal.UpDateCruveColor(sqlCmd)) throw new Exception(Language.LNG_SaveError);
 
                             Communal.Curve3_color = Curve3_color;
                             break;
@@ -864,7 +863,7 @@ namespace RC_4H
 
                             sqlCmd = "UPDATE CurveColor SET Alpha='" + Curve4_color.A + "',Red='" + Curve4_color.R
                                 + "',Green='" + Curve4_color.G + "',Blue='" + Curve4_color.B + "' where num=4";
-                            Communal.UpDateCruveColor(sqlCmd);
+                            if (!Communal.UpDateCruveColor(sqlCmd)) throw new Exception(Language.LNG_SaveError);
 
                             Communal.Curve4_color = Curve4_color;
                             break;
@@ -872,7 +871,7 @@ namespace RC_4H
 
                             sqlCmd = "UPDATE CurveColor SET Alpha='" + Curve5_color.A + "',Red='" + Curve5_color.R
                                 + "',Green='" + Curve5_color.G + "',Blue='" + Curve5_color.B + "' where num=5";
-                            Communal.UpDateCruveColor(sqlCmd);
+                            if (!Communal.UpDateCruveColor(sqlCmd)) throw new Exception(Language.LNG_SaveError);
 
                             Communal.Curve5_color = Curve5_color;
                             break;
@@ -880,7 +879,7 @@ namespace RC_4H
 
                             sqlCmd = "UPDATE CurveColor SET Alpha='" + Curve6_color.A + "',Red='" + Curve6_color.R
                                 + "',Green='" + Curve6_color.G + "',Blue='" + Curve6_color.B + "' where num=6";
-                            Communal.UpDateCruveColor(sqlCmd);
+                            if (!Communal.UpDateCruveColor(sqlCmd)) throw new Exception(Language.LNG_SaveError);
 
                             Communal.Curve6_color = Curve6_color;
                             break;
@@ -888,7 +887,7 @@ namespace RC_4H
 
                             sqlCmd = "UPDATE CurveColor SET Alpha='" + AlarmT_color.A + "',Red='" + AlarmT_color.R
                                 + "',Green='" + AlarmT_color.G + "',Blue='" + AlarmT_color.B + "' where num=7";
-                            Communal.UpDateCruveColor(sqlCmd);
+                            if (!Communal.UpDateCruveColor(sqlCmd)) throw new Exception(Language.LNG_SaveError);
 
                             Communal.AlarmTUp_color = AlarmT_color;
                             break;
@@ -896,7 +895,7 @@ namespace RC_4H
 
                             sqlCmd = "UPDATE CurveColor SET Alpha='" + AlarmH_color.A + "',Red='" + AlarmH_color.R
                                 + "',Green='" + AlarmH_color.G + "',Blue='" + AlarmH_color.B + "' where num=8";
-                            Communal.UpDateCruveColor(sqlCmd);
+                            if (!Communal.UpDateCruveColor(sqlCmd)) throw new Exception(Language.LNG_SaveError);
 
                             Communal.AlarmH_color = AlarmH_color;
                             break;
@@ -904,7 +903,7 @@ namespace RC_4H
 
                             sqlCmd = "UPDATE CurveColor SET Alpha='" + Wrong_color.A + "',Red='" + Wrong_color.R
                                 + "',Green='" + Wrong_color.G + "',Blue='" + Wrong_color.B + "' where num=9";
-                            Communal.UpDateCruveColor(sqlCmd);
+                            if (!Communal.UpDateCruveColor(sqlCmd)) throw new Exception(Language.LNG_SaveError);
 
                             Communal.Wrong_color = Wrong_color;
                             break;
@@ -912,7 +911,7 @@ namespace RC_4H
 
                             sqlCmd = "UPDATE CurveColor SET Alpha='" + AlarmLine_color.A + "',Red='" + AlarmLine_color.R
                                 + "',Green='" + AlarmLine_color.G + "',Blue='" + AlarmLine_color.B + "' where num=10";
-                            Communal.UpDateCruveColor(sqlCmd);
+                            if (!Communal.UpDateCruveColor(sqlCmd)) throw new Exception(Language.LNG_SaveError);
 
                             Communal.AlarmLine_color = AlarmLine_color;
                             break;
