@@ -67,6 +67,8 @@ namespace MyInstallFirstWindowsService
             p.StartInfo.RedirectStandardError = true;
             p.StartInfo.CreateNoWindow = true;
             p.Start();
+            // The error output is drained as it comes, so a full error pipe cannot block the shell.
+            p.BeginErrorReadLine();
             p.StandardInput.AutoFlush = true;
             for (int i = 0; i < cmd.Length; i++)
             {
