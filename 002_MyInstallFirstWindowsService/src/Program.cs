@@ -46,7 +46,7 @@ namespace MyInstallFirstWindowsService
             // so it is installed first.
             if (n == 0)
             {
-                // Any failure during install or start is swallowed, and the program just ends.
+                // Any failure during install or start is shown in a message box, and the program ends.
                 try
                 {
                     //判断安装工具是否存在
@@ -70,8 +70,9 @@ namespace MyInstallFirstWindowsService
                     // Refresh reloads the cached Status after the start request.
                     sc.Refresh();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
             else

@@ -42,7 +42,7 @@ namespace MyInstallFirstWindowsService
 
             #region 卸载流程
             string[] tempCmd;
-            // Any failure during removal is swallowed and the program exits quietly.
+            // An exception during removal is shown in a message box before the program exits.
             try
             {
                 if (System.IO.File.Exists(InstallService))
@@ -53,7 +53,8 @@ namespace MyInstallFirstWindowsService
                     CloseProcess("cmd.exe");  //杀掉移除的CMD进程
                 }
             }
-            catch { 
+            catch (Exception ex) { 
+                MessageBox.Show(ex.Message);
             }
             #endregion
         }
