@@ -65,6 +65,8 @@ namespace MyInstallFirstWindowsService
                     if (sc != null && sc.Status.Equals(ServiceControllerStatus.Stopped)
                         || sc.Status.Equals(ServiceControllerStatus.StopPending))
                     {
+                        // A stop-pending service cannot be started; wait until it has stopped.
+                        sc.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
                         sc.Start();
                     }
                     // Refresh reloads the cached Status after the start request.
@@ -81,7 +83,15 @@ namespace MyInstallFirstWindowsService
                 if (sc != null && sc.Status.Equals(ServiceControllerStatus.Stopped)
                     || sc.Status.Equals(ServiceControllerStatus.StopPending))
                 {
-                    sc.Start();
+                    try
+                    {
+                        sc.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
+                        sc.Start();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                 }
                 sc.Refresh();
             }
