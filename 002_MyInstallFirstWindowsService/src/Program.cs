@@ -46,7 +46,7 @@ namespace MyInstallFirstWindowsService
             // so it is installed first.
             if (n == 0)
             {
-                // Any failure during install or start is swallowed, and the program just ends.
+                // Any failure during install or start is shown in a message box, and the program ends.
                 try
                 {
                     //判断安装工具是否存在
@@ -65,13 +65,16 @@ namespace MyInstallFirstWindowsService
                     if (sc != null && sc.Status.Equals(ServiceControllerStatus.Stopped)
                         || sc.Status.Equals(ServiceControllerStatus.StopPending))
                     {
+                        // A stop-pending service cannot be started; wait until it has stopped.
+                        sc.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
                         sc.Start();
                     }
                     // Refresh reloads the cached Status after the start request.
                     sc.Refresh();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
@@ -80,7 +83,15 @@ namespace MyInstallFirstWindowsService
                 if (sc != null && sc.Status.Equals(ServiceControllerStatus.Stopped)
                     || sc.Status.Equals(ServiceControllerStatus.StopPending))
                 {
-                    sc.Start();
+                    try
+                    {
+                        sc.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
+                        sc.Start();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                 }
                 sc.Refresh();
             }
@@ -102,6 +113,8 @@ namespace MyInstallFirstWindowsService
             p.StartInfo.RedirectStandardError = true;
             p.StartInfo.CreateNoWindow = true;
             p.Start();
+            // The error output is drained as it comes, so a full error pipe cannot block the child.
+            p.BeginErrorReadLine();
             p.StandardInput.AutoFlush = true;
             for (int i = 0; i < cmd.Length; i++)
             {

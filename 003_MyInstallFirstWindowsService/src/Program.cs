@@ -42,7 +42,7 @@ namespace MyInstallFirstWindowsService
 
             #region 卸载流程
             string[] tempCmd;
-            // Any failure during removal is swallowed and the program exits quietly.
+            // An exception during removal is shown in a message box before the program exits.
             try
             {
                 if (System.IO.File.Exists(InstallService))
@@ -53,7 +53,8 @@ namespace MyInstallFirstWindowsService
                     CloseProcess("cmd.exe");  //杀掉移除的CMD进程
                 }
             }
-            catch { 
+            catch (Exception ex) { 
+                MessageBox.Show(ex.Message);
             }
             #endregion
         }
@@ -67,6 +68,8 @@ namespace MyInstallFirstWindowsService
             p.StartInfo.RedirectStandardError = true;
             p.StartInfo.CreateNoWindow = true;
             p.Start();
+            // The error output is drained as it comes, so a full error pipe cannot block the shell.
+            p.BeginErrorReadLine();
             p.StandardInput.AutoFlush = true;
             for (int i = 0; i < cmd.Length; i++)
             {
