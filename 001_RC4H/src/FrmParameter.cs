@@ -508,8 +508,10 @@ namespace RC_4H
             }
             if (txtLimitUpT.Text.StartsWith(".")) txtLimitUpT.Text = "0" + txtLimitUpT.Text;
             if (txtLimitDownT.Text.StartsWith(".")) txtLimitDownT.Text = "0" + txtLimitDownT.Text;
-            // Upper must be strictly greater than lower, so equal limits are refused.
-            if (Convert.ToSingle(txtLimitUpT.Text) - Convert.ToSingle(txtLimitDownT.Text) <= 0)
+            // Upper must be strictly greater than lower, so equal limits are refused, and so is a
+            // limit that is not a number, such as an empty box or a lone '-'.
+            float up, down;
+            if (!float.TryParse(txtLimitUpT.Text, out up) || !float.TryParse(txtLimitDownT.Text, out down) || up - down <= 0)
             {
                 MessageBox.Show(Language.LNG_Temperature + Language.LNG_LimitError);
                 txtLimitDownT.Select();
@@ -532,7 +534,7 @@ namespace RC_4H
             }
             if (Communal.Model == "RC-4HA" || Communal.Model == "TMS33")
             {
-                if (Convert.ToSingle(txtLimitUpH.Text) - Convert.ToSingle(txtLimitDownH.Text) <= 0)
+                if (!float.TryParse(txtLimitUpH.Text, out up) || !float.TryParse(txtLimitDownH.Text, out down) || up - down <= 0)
                 {
                     MessageBox.Show(Language.LNG_Humidity + Language.LNG_LimitError);
                     txtLimitDownH.Select();

@@ -71,6 +71,23 @@ namespace RC4H.Tests
         }
 
         [Fact]
+        public void AnEmptyOrLoneMinusLimitIsRefusedWithTheLimitMessage()
+        {
+            using (FrmParameter p = Open())
+            using (DialogAnswerer answer = new DialogAnswerer(DialogResult.Yes))
+            {
+                Comm.IsParameter = false;
+                p.txtLimitUpT.Text = "";
+                TestSupport.Call(p, "btnSet_Click", null, EventArgs.Empty);
+                p.txtLimitUpT.Text = "35.0";
+                p.txtLimitDownH.Text = "-";
+                TestSupport.Call(p, "btnSet_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { Language.LNG_Temperature + Language.LNG_LimitError, Language.LNG_Humidity + Language.LNG_LimitError }, answer.Texts);
+                Assert.False(Comm.IsParameter);
+            }
+        }
+
+        [Fact]
         public void WithNoLoggerTheDialogDoesNotOpen()
         {
             using (DialogAnswerer answer = new DialogAnswerer(DialogResult.OK))
