@@ -199,9 +199,9 @@ namespace RC_4H
                         TextBox7.Text = Language.LNG_Start;
                         TextBox8.Text = Comm.StartTime.ToString(Communal.datetype + " " + Communal.timetype);
                         
-                        // The expected stop assumes 16000 records after the start. At 60 s that is
-                        // 960000 s, or 11 days 2 h 40 min later.
-                        TextBox14.Text = Comm.StartTime.AddSeconds(16000 * interval).ToString(Communal.datetype + " " + Communal.timetype);
+                        // The expected stop is the capacity in TextBox2 of records after the start.
+                        // At 60 s and 16000 records that is 960000 s, or 11 days 2 h 40 min later.
+                        TextBox14.Text = Comm.StartTime.AddSeconds(Convert.ToInt32(TextBox2.Text) * interval).ToString(Communal.datetype + " " + Communal.timetype);
                         TextBox15.Text = Language.LNG_NotStopped;
                         break;
                     case 2:
@@ -210,7 +210,7 @@ namespace RC_4H
                         // count × interval, e.g. 300 records at 60 s gives 5 h.
                         int num = Comm.property[29] * 256 + Comm.property[30];
                         DateTime afterTime = Comm.StartTime.AddSeconds(Communal.Interval * num);
-                        TextBox14.Text = Comm.StartTime.AddSeconds(16000 * Communal.Interval).ToString(Communal.datetype + " " + Communal.timetype);
+                        TextBox14.Text = Comm.StartTime.AddSeconds(Convert.ToInt32(TextBox2.Text) * Communal.Interval).ToString(Communal.datetype + " " + Communal.timetype);
                         TextBox15.Text = afterTime.ToString(Communal.datetype + " " + Communal.timetype);
                         break;
                     case 3:
@@ -220,7 +220,7 @@ namespace RC_4H
                         TextBox7.Text = Language.LNG_DelayStart;
                         TextBox8.Text = Comm.StartTime.ToString(Communal.datetype + " " + Communal.timetype);
                        
-                        TextBox14.Text = Comm.StartTime.AddSeconds(16000 * interval + num2).ToString(Communal.datetype + " " + Communal.timetype);
+                        TextBox14.Text = Comm.StartTime.AddSeconds(Convert.ToInt32(TextBox2.Text) * interval + num2).ToString(Communal.datetype + " " + Communal.timetype);
                         TextBox15.Text = Language.LNG_NotStopped;
                         break;
                 }
@@ -376,9 +376,9 @@ namespace RC_4H
 
         /// <summary>
         /// Intervals under 10 s are replaced by 0:00:10. Setting Value re-enters this handler,
-        /// which finishes first; the loop then reads 10 and stops. Capacity is shown for 16000
-        /// records: 10 s gives 160000 s = 1 day 20 h 26 min. The largest picker value, 86399 s,
-        /// gives 1382384000, still within int.
+        /// which finishes first; the loop then reads 10 and stops. The time shown is that of the
+        /// capacity in TextBox2: 10 s and 16000 records give 160000 s = 1 day 20 h 26 min. The
+        /// largest picker value, 86399 s, gives 1382384000 for 16000 records, still within int.
         /// </summary>
         private void DateTimePicker1_ValueChanged(object sender, EventArgs e)
         {
@@ -389,7 +389,7 @@ namespace RC_4H
                 if (interval >= 10) break;
                 dtpInterval.Value = Convert.ToDateTime("2000-1-1 0:0:10");
             }
-            interval = interval * 16000;
+            interval = interval * Convert.ToInt32(TextBox2.Text);
             int t1 = interval / 3600 / 24;
             int t2 = interval / 3600 % 24;
             int t3 = (interval % 3600) / 60;

@@ -88,6 +88,16 @@ namespace RC4H.Tests
         }
 
         [Fact]
+        public void TheExpectedStopAndRecordTimeCountTheModelsCapacity()
+        {
+            using (FrmParameter p = Open())
+            {
+                Assert.Equal(new DateTime(2024, 5, 1, 8, 0, 0).AddSeconds(8000 * 90).ToString(Communal.datetype + " " + Communal.timetype), p.TextBox14.Text);
+                Assert.Equal("8" + Language.LNG_Day + " 8" + Language.LNG_Hour + " 0" + Language.LNG_Minute, p.txtDataToal.Text);
+            }
+        }
+
+        [Fact]
         public void WithNoLoggerTheDialogDoesNotOpen()
         {
             using (DialogAnswerer answer = new DialogAnswerer(DialogResult.OK))
