@@ -206,6 +206,7 @@ namespace RC_4H
                         break;
                     case 2:
                         TextBox7.Text = Language.LNG_Stop;
+                        TextBox8.Text = Comm.StartTime.ToString(Communal.datetype + " " + Communal.timetype);
                         // Bytes 29 and 30 hold the recorded count. The actual stop is start plus
                         // count × interval, e.g. 300 records at 60 s gives 5 h.
                         int num = Comm.property[29] * 256 + Comm.property[30];
