@@ -446,7 +446,7 @@ namespace RC_4H
                 btnClock.Enabled = true;
                 btnUser.Enabled = true;
             }
-            catch (Exception) { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; }
+            catch (Exception ex) { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; MessageBox.Show(ex.ToString()); }
         }
 
         private void btnUser_Click(object sender, EventArgs e)
@@ -468,7 +468,7 @@ namespace RC_4H
                 btnClock.Enabled = true;
                 btnUser.Enabled = true;
             }
-            catch { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; }
+            catch (Exception ex) { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; MessageBox.Show(ex.ToString()); }
         }
 
         private void btnClock_Click(object sender, EventArgs e)
@@ -490,7 +490,7 @@ namespace RC_4H
                 btnClock.Enabled = true;
                 btnUser.Enabled = true;
             }
-            catch { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; }
+            catch (Exception ex) { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; MessageBox.Show(ex.ToString()); }
         }
 
         private void btnExit_Click(object sender, EventArgs e)
