@@ -610,20 +610,24 @@ namespace RC_4H
             // the buttons unchanged.
             if (MessageBox.Show(Language.LNG_ClearDataLogger, Language.LNG_Prompts, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
-                btnClock.Enabled = false;
-                btnId.Enabled = false;
-                btnSet.Enabled = false;
-                btnUser.Enabled = false;
-                ePar(PInterval, PLimitUpT, PlimitDownT, PDelay, PAddress, PStop, PAlarm, PVoice, PUnit, PRegulateT, PLimitUpH, PlimitDownH, PRegulateH);
-                if (Comm.IsParameter)
+                try
                 {
-                    eConn();
-                    RefreshFrm();
+                    btnClock.Enabled = false;
+                    btnId.Enabled = false;
+                    btnSet.Enabled = false;
+                    btnUser.Enabled = false;
+                    ePar(PInterval, PLimitUpT, PlimitDownT, PDelay, PAddress, PStop, PAlarm, PVoice, PUnit, PRegulateT, PLimitUpH, PlimitDownH, PRegulateH);
+                    if (Comm.IsParameter)
+                    {
+                        eConn();
+                        RefreshFrm();
+                    }
+                    btnId.Enabled = true;
+                    btnSet.Enabled = true;
+                    btnClock.Enabled = true;
+                    btnUser.Enabled = true;
                 }
-                btnId.Enabled = true;
-                btnSet.Enabled = true;
-                btnClock.Enabled = true;
-                btnUser.Enabled = true;
+                catch (Exception ex) { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; MessageBox.Show(ex.ToString()); }
             }
         }
 
