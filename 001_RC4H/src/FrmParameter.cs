@@ -199,18 +199,19 @@ namespace RC_4H
                         TextBox7.Text = Language.LNG_Start;
                         TextBox8.Text = Comm.StartTime.ToString(Communal.datetype + " " + Communal.timetype);
                         
-                        // The expected stop assumes 16000 records after the start. At 60 s that is
-                        // 960000 s, or 11 days 2 h 40 min later.
-                        TextBox14.Text = Comm.StartTime.AddSeconds(16000 * interval).ToString(Communal.datetype + " " + Communal.timetype);
+                        // The expected stop is the capacity in TextBox2 of records after the start.
+                        // At 60 s and 16000 records that is 960000 s, or 11 days 2 h 40 min later.
+                        TextBox14.Text = Comm.StartTime.AddSeconds(Convert.ToInt32(TextBox2.Text) * interval).ToString(Communal.datetype + " " + Communal.timetype);
                         TextBox15.Text = Language.LNG_NotStopped;
                         break;
                     case 2:
                         TextBox7.Text = Language.LNG_Stop;
+                        TextBox8.Text = Comm.StartTime.ToString(Communal.datetype + " " + Communal.timetype);
                         // Bytes 29 and 30 hold the recorded count. The actual stop is start plus
                         // count × interval, e.g. 300 records at 60 s gives 5 h.
                         int num = Comm.property[29] * 256 + Comm.property[30];
                         DateTime afterTime = Comm.StartTime.AddSeconds(Communal.Interval * num);
-                        TextBox14.Text = Comm.StartTime.AddSeconds(16000 * Communal.Interval).ToString(Communal.datetype + " " + Communal.timetype);
+                        TextBox14.Text = Comm.StartTime.AddSeconds(Convert.ToInt32(TextBox2.Text) * Communal.Interval).ToString(Communal.datetype + " " + Communal.timetype);
                         TextBox15.Text = afterTime.ToString(Communal.datetype + " " + Communal.timetype);
                         break;
                     case 3:
@@ -220,7 +221,7 @@ namespace RC_4H
                         TextBox7.Text = Language.LNG_DelayStart;
                         TextBox8.Text = Comm.StartTime.ToString(Communal.datetype + " " + Communal.timetype);
                        
-                        TextBox14.Text = Comm.StartTime.AddSeconds(16000 * interval + num2).ToString(Communal.datetype + " " + Communal.timetype);
+                        TextBox14.Text = Comm.StartTime.AddSeconds(Convert.ToInt32(TextBox2.Text) * interval + num2).ToString(Communal.datetype + " " + Communal.timetype);
                         TextBox15.Text = Language.LNG_NotStopped;
                         break;
                 }
@@ -376,9 +377,9 @@ namespace RC_4H
 
         /// <summary>
         /// Intervals under 10 s are replaced by 0:00:10. Setting Value re-enters this handler,
-        /// which finishes first; the loop then reads 10 and stops. Capacity is shown for 16000
-        /// records: 10 s gives 160000 s = 1 day 20 h 26 min. The largest picker value, 86399 s,
-        /// gives 1382384000, still within int.
+        /// which finishes first; the loop then reads 10 and stops. The time shown is that of the
+        /// capacity in TextBox2: 10 s and 16000 records give 160000 s = 1 day 20 h 26 min. The
+        /// largest picker value, 86399 s, gives 1382384000 for 16000 records, still within int.
         /// </summary>
         private void DateTimePicker1_ValueChanged(object sender, EventArgs e)
         {
@@ -389,7 +390,7 @@ namespace RC_4H
                 if (interval >= 10) break;
                 dtpInterval.Value = Convert.ToDateTime("2000-1-1 0:0:10");
             }
-            interval = interval * 16000;
+            interval = interval * Convert.ToInt32(TextBox2.Text);
             int t1 = interval / 3600 / 24;
             int t2 = interval / 3600 % 24;
             int t3 = (interval % 3600) / 60;
@@ -445,7 +446,7 @@ namespace RC_4H
                 btnClock.Enabled = true;
                 btnUser.Enabled = true;
             }
-            catch (Exception) { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; }
+            catch (Exception ex) { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; MessageBox.Show(ex.ToString()); }
         }
 
         private void btnUser_Click(object sender, EventArgs e)
@@ -467,7 +468,7 @@ namespace RC_4H
                 btnClock.Enabled = true;
                 btnUser.Enabled = true;
             }
-            catch { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; }
+            catch (Exception ex) { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; MessageBox.Show(ex.ToString()); }
         }
 
         private void btnClock_Click(object sender, EventArgs e)
@@ -489,7 +490,7 @@ namespace RC_4H
                 btnClock.Enabled = true;
                 btnUser.Enabled = true;
             }
-            catch { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; }
+            catch (Exception ex) { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; MessageBox.Show(ex.ToString()); }
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -508,8 +509,10 @@ namespace RC_4H
             }
             if (txtLimitUpT.Text.StartsWith(".")) txtLimitUpT.Text = "0" + txtLimitUpT.Text;
             if (txtLimitDownT.Text.StartsWith(".")) txtLimitDownT.Text = "0" + txtLimitDownT.Text;
-            // Upper must be strictly greater than lower, so equal limits are refused.
-            if (Convert.ToSingle(txtLimitUpT.Text) - Convert.ToSingle(txtLimitDownT.Text) <= 0)
+            // Upper must be strictly greater than lower, so equal limits are refused, and so is a
+            // limit that is not a number, such as an empty box or a lone '-'.
+            float up, down;
+            if (!float.TryParse(txtLimitUpT.Text, out up) || !float.TryParse(txtLimitDownT.Text, out down) || up - down <= 0)
             {
                 MessageBox.Show(Language.LNG_Temperature + Language.LNG_LimitError);
                 txtLimitDownT.Select();
@@ -532,7 +535,7 @@ namespace RC_4H
             }
             if (Communal.Model == "RC-4HA" || Communal.Model == "TMS33")
             {
-                if (Convert.ToSingle(txtLimitUpH.Text) - Convert.ToSingle(txtLimitDownH.Text) <= 0)
+                if (!float.TryParse(txtLimitUpH.Text, out up) || !float.TryParse(txtLimitDownH.Text, out down) || up - down <= 0)
                 {
                     MessageBox.Show(Language.LNG_Humidity + Language.LNG_LimitError);
                     txtLimitDownH.Select();
@@ -607,20 +610,24 @@ namespace RC_4H
             // the buttons unchanged.
             if (MessageBox.Show(Language.LNG_ClearDataLogger, Language.LNG_Prompts, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
-                btnClock.Enabled = false;
-                btnId.Enabled = false;
-                btnSet.Enabled = false;
-                btnUser.Enabled = false;
-                ePar(PInterval, PLimitUpT, PlimitDownT, PDelay, PAddress, PStop, PAlarm, PVoice, PUnit, PRegulateT, PLimitUpH, PlimitDownH, PRegulateH);
-                if (Comm.IsParameter)
+                try
                 {
-                    eConn();
-                    RefreshFrm();
+                    btnClock.Enabled = false;
+                    btnId.Enabled = false;
+                    btnSet.Enabled = false;
+                    btnUser.Enabled = false;
+                    ePar(PInterval, PLimitUpT, PlimitDownT, PDelay, PAddress, PStop, PAlarm, PVoice, PUnit, PRegulateT, PLimitUpH, PlimitDownH, PRegulateH);
+                    if (Comm.IsParameter)
+                    {
+                        eConn();
+                        RefreshFrm();
+                    }
+                    btnId.Enabled = true;
+                    btnSet.Enabled = true;
+                    btnClock.Enabled = true;
+                    btnUser.Enabled = true;
                 }
-                btnId.Enabled = true;
-                btnSet.Enabled = true;
-                btnClock.Enabled = true;
-                btnUser.Enabled = true;
+                catch (Exception ex) { btnId.Enabled = true; btnSet.Enabled = true; btnClock.Enabled = true; btnUser.Enabled = true; MessageBox.Show(ex.ToString()); }
             }
         }
 

@@ -71,6 +71,33 @@ namespace RC4H.Tests
         }
 
         [Fact]
+        public void AnEmptyOrLoneMinusLimitIsRefusedWithTheLimitMessage()
+        {
+            using (FrmParameter p = Open())
+            using (DialogAnswerer answer = new DialogAnswerer(DialogResult.Yes))
+            {
+                Comm.IsParameter = false;
+                p.txtLimitUpT.Text = "";
+                TestSupport.Call(p, "btnSet_Click", null, EventArgs.Empty);
+                p.txtLimitUpT.Text = "35.0";
+                p.txtLimitDownH.Text = "-";
+                TestSupport.Call(p, "btnSet_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { Language.LNG_Temperature + Language.LNG_LimitError, Language.LNG_Humidity + Language.LNG_LimitError }, answer.Texts);
+                Assert.False(Comm.IsParameter);
+            }
+        }
+
+        [Fact]
+        public void TheExpectedStopAndRecordTimeCountTheModelsCapacity()
+        {
+            using (FrmParameter p = Open())
+            {
+                Assert.Equal(new DateTime(2024, 5, 1, 8, 0, 0).AddSeconds(8000 * 90).ToString(Communal.datetype + " " + Communal.timetype), p.TextBox14.Text);
+                Assert.Equal("8" + Language.LNG_Day + " 8" + Language.LNG_Hour + " 0" + Language.LNG_Minute, p.txtDataToal.Text);
+            }
+        }
+
+        [Fact]
         public void WithNoLoggerTheDialogDoesNotOpen()
         {
             using (DialogAnswerer answer = new DialogAnswerer(DialogResult.OK))
