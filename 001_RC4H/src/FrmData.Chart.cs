@@ -86,8 +86,7 @@ namespace RC_4H
                 // loggers have a case; any beyond that are not drawn.
                 for (int i = 0; i < Communal.Dic_GetPar.Count; i++)
                 {
-                    int num = i;
-                    switch (num)
+                    switch (i)
                     {
                         case 0:
                             if (drawLog1 || Communal.export)
@@ -134,8 +133,8 @@ namespace RC_4H
             // height of 400 the rectangle is (41, 37, 719, 325). That covers x 41..759 and y
             // 37..361, just inside the border at x 40..760 and y 35..365, so the border lines stay
             // visible.
-            Rectangle destRect = new Rectangle((int)((double)((float)picCurve.Width) * 0.05 + 1.0), (int)((double)((float)picCurve.Height) * 0.1 - 3.0), (int)(Math.Truncate((double)((float)picCurve.Width) * 0.9) - 1.0), (int)(Math.Truncate((double)((float)picCurve.Height) * 0.8) + 5.0));
-            Rectangle srcRect = new Rectangle((int)((double)((float)picCurve.Width) * 0.05 + 1.0), (int)((double)((float)picCurve.Height) * 0.1 - 3.0), (int)(Math.Truncate((double)((float)picCurve.Width) * 0.9) - 1.0), (int)(Math.Truncate((double)((float)picCurve.Height) * 0.8) + 5.0));
+            Rectangle destRect = new Rectangle((int)(picCurve.Width * 0.05 + 1.0), (int)(picCurve.Height * 0.1 - 3.0), (int)(Math.Truncate(picCurve.Width * 0.9) - 1.0), (int)(Math.Truncate(picCurve.Height * 0.8) + 5.0));
+            Rectangle srcRect = new Rectangle((int)(picCurve.Width * 0.05 + 1.0), (int)(picCurve.Height * 0.1 - 3.0), (int)(Math.Truncate(picCurve.Width * 0.9) - 1.0), (int)(Math.Truncate(picCurve.Height * 0.8) + 5.0));
             graph_Frame.DrawImage(bmp_Curve, destRect, srcRect, GraphicsUnit.Pixel);
         }
         /// <summary>
@@ -146,11 +145,11 @@ namespace RC_4H
         {
             try
             {
-                float num = 0f;
-                graph_Frame.DrawLine(Pens.Black, (int)((double)((float)picCurve.Width) * 0.05), (int)((double)((float)picCurve.Height) * 0.1) - 5, (int)((double)((float)picCurve.Width) * 0.05), (int)((double)((float)picCurve.Height) * 0.9) + 5);
-                graph_Frame.DrawLine(Pens.Black, (int)((double)((float)picCurve.Width) * 0.05), (int)((double)((float)picCurve.Height) * 0.1) - 5, (int)((double)((float)picCurve.Width) * 0.95), (int)((double)((float)picCurve.Height) * 0.1) - 5);
-                graph_Frame.DrawLine(Pens.Black, (int)((double)((float)picCurve.Width) * 0.05), (int)((double)((float)picCurve.Height) * 0.9) + 5, (int)((double)((float)picCurve.Width) * 0.95), (int)((double)((float)picCurve.Height) * 0.9) + 5);
-                graph_Frame.DrawLine(Pens.Black, (int)((double)((float)picCurve.Width) * 0.95), (int)((double)((float)picCurve.Height) * 0.1) - 5, (int)((double)((float)picCurve.Width) * 0.95), (int)((double)((float)picCurve.Height) * 0.9) + 5);
+                float step = 0f;
+                graph_Frame.DrawLine(Pens.Black, (int)(picCurve.Width * 0.05), (int)(picCurve.Height * 0.1) - 5, (int)(picCurve.Width * 0.05), (int)(picCurve.Height * 0.9) + 5);
+                graph_Frame.DrawLine(Pens.Black, (int)(picCurve.Width * 0.05), (int)(picCurve.Height * 0.1) - 5, (int)(picCurve.Width * 0.95), (int)(picCurve.Height * 0.1) - 5);
+                graph_Frame.DrawLine(Pens.Black, (int)(picCurve.Width * 0.05), (int)(picCurve.Height * 0.9) + 5, (int)(picCurve.Width * 0.95), (int)(picCurve.Height * 0.9) + 5);
+                graph_Frame.DrawLine(Pens.Black, (int)(picCurve.Width * 0.95), (int)(picCurve.Height * 0.1) - 5, (int)(picCurve.Width * 0.95), (int)(picCurve.Height * 0.9) + 5);
                 // y_invertal * 80 is the value range shown on the full axis. The grid step grows
                 // with it so the number of lines stays readable. Example: y_invertal 0.5 gives a
                 // range of 40, which is not above 40, so the step is 5.
@@ -158,23 +157,23 @@ namespace RC_4H
                 {
                     if (y_invertal * 80f > 80f)
                     {
-                        num = 20f;
+                        step = 20f;
                     }
                     else if (y_invertal * 80f > 40f)
                     {
-                        num = 10f;
+                        step = 10f;
                     }
                     else if (y_invertal * 80f > 10f)
                     {
-                        num = 5f;
+                        step = 5f;
                     }
                     else if (y_invertal * 80f > 4f)
                     {
-                        num = 1f;
+                        step = 1f;
                     }
                     else
                     {
-                        num = 0.5f;
+                        step = 0.5f;
                     }
                 }
                 pen_xuxian.DashStyle = DashStyle.Dash;
@@ -186,31 +185,31 @@ namespace RC_4H
                 // start can lie above the edge. The check below still filters out values beyond
                 // the edges. Example: p_m_Y 20, y_invertal 0.5, step 5: the edge is 0 and lines
                 // fall at 0, 5, ... 40.
-                for (float num2 = (float)(Math.Truncate((double)(10f * (p_m_Y - 40f * y_invertal) / (10f * num))) * num); num2 <= p_m_Y + 40f * y_invertal; num2 += num)
+                for (float gridValue = (float)(Math.Truncate(10f * (p_m_Y - 40f * y_invertal) / (10f * step)) * step); gridValue <= p_m_Y + 40f * y_invertal; gridValue += step)
                 {
                     // This is the value-to-pixel mapping shared with drawCurve. p_m_Y sits at 50 %
                     // of the height, and each y_invertal of value moves 1 %, so ±40 * y_invertal
                     // spans the 10 %..90 % band of the frame. Example: p_m_Y 20, y_invertal 0.5,
                     // height 400, value 30 gives (50 - 20) * 4 = 120.
-                    int num3 = (int)((50f + (p_m_Y - num2) / y_invertal) * (float)bmp_Frame.Height / 100.0);
-                    if (num2 >= p_m_Y - 40f * y_invertal)
+                    int gridY = (int)((50f + (p_m_Y - gridValue) / y_invertal) * bmp_Frame.Height / 100.0);
+                    if (gridValue >= p_m_Y - 40f * y_invertal)
                     {
-                        if (num2 <= p_m_Y + 40f * y_invertal)
+                        if (gridValue <= p_m_Y + 40f * y_invertal)
                         {
-                            graph_Frame.DrawLine(pen_xuxian, (int)((double)((float)picCurve.Width) * 0.05), num3, (int)((double)((float)picCurve.Width) * 0.95), num3);
-                            graph_Frame.DrawLine(Pens.Black, (int)((double)((float)picCurve.Width) * 0.04), num3, (int)((double)((float)picCurve.Width) * 0.05), num3);
+                            graph_Frame.DrawLine(pen_xuxian, (int)(picCurve.Width * 0.05), gridY, (int)(picCurve.Width * 0.95), gridY);
+                            graph_Frame.DrawLine(Pens.Black, (int)(picCurve.Width * 0.04), gridY, (int)(picCurve.Width * 0.05), gridY);
                         }
-                        if ((double)num2 >= 0.0)
+                        if (gridValue >= 0f)
                         {
-                            graph_Frame.DrawString(num2.ToString("0.0"), font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.04)), (float)(num3 - 5), format);
+                            graph_Frame.DrawString(gridValue.ToString("0.0"), font, pen.Brush, (int)(picCurve.Width * 0.04), gridY - 5, format);
                         }
                         else
                         {
                             // The minus sign is put at the end of the string because these labels
                             // are drawn with a right-to-left StringFormat anchored at the tick's x
                             // position.
-                            string s = Math.Abs(num2).ToString("0.0") + "-";
-                            graph_Frame.DrawString(s, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.04)), (float)(num3 - 5), format);
+                            string s = Math.Abs(gridValue).ToString("0.0") + "-";
+                            graph_Frame.DrawString(s, font, pen.Brush, (int)(picCurve.Width * 0.04), gridY - 5, format);
                         }
                     }
                 }
@@ -224,117 +223,118 @@ namespace RC_4H
                     {
                         if (rad1.Checked)
                         {
-                            graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 30), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
-                            graph_Frame.DrawLine(LineT, (int)((double)((float)picCurve.Width) * 0.05) + 40, (int)((double)((float)picCurve.Height) * 0.1) - 30, (int)((double)((float)picCurve.Width) * 0.05) + 60, (int)((double)((float)picCurve.Height) * 0.1) - 30);
-                            graph_Frame.DrawString(Language.LNG_Humidity + "%RH", font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 150), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
-                            graph_Frame.DrawLine(LineH, (int)((double)((float)picCurve.Width) * 0.05) + 160, (int)((double)((float)picCurve.Height) * 0.1) - 30, (int)((double)((float)picCurve.Width) * 0.05) + 180, (int)((double)((float)picCurve.Height) * 0.1) - 30);
+                            graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (int)(picCurve.Width * 0.05) + 30, (int)(picCurve.Height * 0.1) - 30, format);
+                            graph_Frame.DrawLine(LineT, (int)(picCurve.Width * 0.05) + 40, (int)(picCurve.Height * 0.1) - 30, (int)(picCurve.Width * 0.05) + 60, (int)(picCurve.Height * 0.1) - 30);
+                            graph_Frame.DrawString(Language.LNG_Humidity + "%RH", font, pen.Brush, (int)(picCurve.Width * 0.05) + 150, (int)(picCurve.Height * 0.1) - 30, format);
+                            graph_Frame.DrawLine(LineH, (int)(picCurve.Width * 0.05) + 160, (int)(picCurve.Height * 0.1) - 30, (int)(picCurve.Width * 0.05) + 180, (int)(picCurve.Height * 0.1) - 30);
                         }
                         else if (rad2.Checked)
                         {
-                            graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 30), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
-                            graph_Frame.DrawLine(LineT, (int)((double)((float)picCurve.Width) * 0.05) + 40, (int)((double)((float)picCurve.Height) * 0.1) - 30, (int)((double)((float)picCurve.Width) * 0.05) + 60, (int)((double)((float)picCurve.Height) * 0.1) - 30);
-                            drawLmitLine(Communal.Dic_GetPar[0].UplimitT, Communal.Dic_GetPar[0].DownlimitT, Communal.Dic_GetPar[0].Sgl_maxT, Communal.Dic_GetPar[0].Sgl_minT, num);
+                            graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (int)(picCurve.Width * 0.05) + 30, (int)(picCurve.Height * 0.1) - 30, format);
+                            graph_Frame.DrawLine(LineT, (int)(picCurve.Width * 0.05) + 40, (int)(picCurve.Height * 0.1) - 30, (int)(picCurve.Width * 0.05) + 60, (int)(picCurve.Height * 0.1) - 30);
+                            drawLmitLine(Communal.Dic_GetPar[0].UplimitT, Communal.Dic_GetPar[0].DownlimitT, Communal.Dic_GetPar[0].Sgl_maxT, Communal.Dic_GetPar[0].Sgl_minT, step);
                         }
                         else if (rad3.Checked)
                         {
-                            graph_Frame.DrawString(Language.LNG_Humidity + "%RH", font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 30), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
-                            graph_Frame.DrawLine(LineH, (int)((double)((float)picCurve.Width) * 0.05) + 40, (int)((double)((float)picCurve.Height) * 0.1) - 30, (int)((double)((float)picCurve.Width) * 0.05) + 60, (int)((double)((float)picCurve.Height) * 0.1) - 30);
+                            graph_Frame.DrawString(Language.LNG_Humidity + "%RH", font, pen.Brush, (int)(picCurve.Width * 0.05) + 30, (int)(picCurve.Height * 0.1) - 30, format);
+                            graph_Frame.DrawLine(LineH, (int)(picCurve.Width * 0.05) + 40, (int)(picCurve.Height * 0.1) - 30, (int)(picCurve.Width * 0.05) + 60, (int)(picCurve.Height * 0.1) - 30);
                         }
                         else
                         {
-                            graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 30), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
-                            graph_Frame.DrawLine(LineT, (int)((double)((float)picCurve.Width) * 0.05) + 40, (int)((double)((float)picCurve.Height) * 0.1) - 30, (int)((double)((float)picCurve.Width) * 0.05) + 60, (int)((double)((float)picCurve.Height) * 0.1) - 30);
+                            graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (int)(picCurve.Width * 0.05) + 30, (int)(picCurve.Height * 0.1) - 30, format);
+                            graph_Frame.DrawLine(LineT, (int)(picCurve.Width * 0.05) + 40, (int)(picCurve.Height * 0.1) - 30, (int)(picCurve.Width * 0.05) + 60, (int)(picCurve.Height * 0.1) - 30);
                         }
                     }
                     else
                     {
-                        graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 50), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
-                        graph_Frame.DrawLine(LineT, (int)((double)((float)picCurve.Width) * 0.05) + 60, (int)((double)((float)picCurve.Height) * 0.1) - 25, (int)((double)((float)picCurve.Width) * 0.05) + 70, (int)((double)((float)picCurve.Height) * 0.1) - 25);
-                        graph_Frame.DrawString(Language.LNG_Over, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 100), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
+                        graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (int)(picCurve.Width * 0.05) + 50, (int)(picCurve.Height * 0.1) - 30, format);
+                        graph_Frame.DrawLine(LineT, (int)(picCurve.Width * 0.05) + 60, (int)(picCurve.Height * 0.1) - 25, (int)(picCurve.Width * 0.05) + 70, (int)(picCurve.Height * 0.1) - 25);
+                        graph_Frame.DrawString(Language.LNG_Over, font, pen.Brush, (int)(picCurve.Width * 0.05) + 100, (int)(picCurve.Height * 0.1) - 30, format);
                         using (Pen legend = new Pen(Communal.AlarmTUp_color, 6f))
                         {
-                            graph_Frame.DrawLine(legend, (int)((double)((float)picCurve.Width) * 0.05) + 110, (int)((double)((float)picCurve.Height) * 0.1) - 25, (int)((double)((float)picCurve.Width) * 0.05) + 120, (int)((double)((float)picCurve.Height) * 0.1) - 25);
+                            graph_Frame.DrawLine(legend, (int)(picCurve.Width * 0.05) + 110, (int)(picCurve.Height * 0.1) - 25, (int)(picCurve.Width * 0.05) + 120, (int)(picCurve.Height * 0.1) - 25);
                         }
-                        graph_Frame.DrawString(Language.LNG_below, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 160), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
+                        graph_Frame.DrawString(Language.LNG_below, font, pen.Brush, (int)(picCurve.Width * 0.05) + 160, (int)(picCurve.Height * 0.1) - 30, format);
                         using (Pen legend = new Pen(Communal.AlarmTDown_color, 6f))
                         {
-                            graph_Frame.DrawLine(legend, (int)((double)((float)picCurve.Width) * 0.05) + 170, (int)((double)((float)picCurve.Height) * 0.1) - 25, (int)((double)((float)picCurve.Width) * 0.05) + 180, (int)((double)((float)picCurve.Height) * 0.1) - 25);
+                            graph_Frame.DrawLine(legend, (int)(picCurve.Width * 0.05) + 170, (int)(picCurve.Height * 0.1) - 25, (int)(picCurve.Width * 0.05) + 180, (int)(picCurve.Height * 0.1) - 25);
                         }
-                        graph_Frame.DrawString(Language.LNG_Special, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 260), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
+                        graph_Frame.DrawString(Language.LNG_Special, font, pen.Brush, (int)(picCurve.Width * 0.05) + 260, (int)(picCurve.Height * 0.1) - 30, format);
                         using (Pen legend = new Pen(Communal.SpecialEvent_color, 6f))
                         {
-                            graph_Frame.DrawLine(legend, (int)((double)((float)picCurve.Width) * 0.05) + 270, (int)((double)((float)picCurve.Height) * 0.1) - 25, (int)((double)((float)picCurve.Width) * 0.05) + 280, (int)((double)((float)picCurve.Height) * 0.1) - 25);
+                            graph_Frame.DrawLine(legend, (int)(picCurve.Width * 0.05) + 270, (int)(picCurve.Height * 0.1) - 25, (int)(picCurve.Width * 0.05) + 280, (int)(picCurve.Height * 0.1) - 25);
                         }
-                        drawLmitLine(Communal.Dic_GetPar[0].UplimitT, Communal.Dic_GetPar[0].DownlimitT, Communal.Dic_GetPar[0].Sgl_maxT, Communal.Dic_GetPar[0].Sgl_minT, num);
+                        drawLmitLine(Communal.Dic_GetPar[0].UplimitT, Communal.Dic_GetPar[0].DownlimitT, Communal.Dic_GetPar[0].Sgl_maxT, Communal.Dic_GetPar[0].Sgl_minT, step);
                     }
                 }
                 else if (rad2.Checked)
                 {
-                    graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 50), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
+                    graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (int)(picCurve.Width * 0.05) + 50, (int)(picCurve.Height * 0.1) - 30, format);
                 }
                 else if (rad3.Checked)
                 {
-                    graph_Frame.DrawString(Language.LNG_Humidity + "%RH", font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 50), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
+                    graph_Frame.DrawString(Language.LNG_Humidity + "%RH", font, pen.Brush, (int)(picCurve.Width * 0.05) + 50, (int)(picCurve.Height * 0.1) - 30, format);
                 }
                 else
                 {
-                    graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.05) + 50), (float)((int)((double)((float)picCurve.Height) * 0.1) - 30), format);
+                    graph_Frame.DrawString(Language.LNG_Temperature + Communal.TemUnit, font, pen.Brush, (int)(picCurve.Width * 0.05) + 50, (int)(picCurve.Height * 0.1) - 30, format);
                 }
-                // date and date2 bound the visible window, XScaleValue * x_invertal seconds either
-                // side of p_m_time. They are used only to count how many records are in view.
-                DateTime date = p_m_time.AddSeconds((double)(-(double)((int)((float)((double)XScaleValue) * x_invertal))));
-                DateTime date2 = p_m_time.AddSeconds((double)((float)((int)((float)((double)XScaleValue) * x_invertal))));
-                graph_Frame.DrawString(Language.LNG_Time, font, pen.Brush, (float)((int)((double)((float)picCurve.Width) * 0.95) + 40), (float)((int)((double)((float)picCurve.Height) * 0.9)), format);
-                int num4 = 0;
-                int num5 = 0;
-                // num4 counts the records inside the visible window. num5 ends as the index of the
-                // last record at or before p_m_time.
+                // windowStart and windowEnd bound the visible window, XScaleValue * x_invertal
+                // seconds either side of p_m_time. They are used only to count how many records
+                // are in view.
+                DateTime windowStart = p_m_time.AddSeconds(-(int)(XScaleValue * x_invertal));
+                DateTime windowEnd = p_m_time.AddSeconds((int)(XScaleValue * x_invertal));
+                graph_Frame.DrawString(Language.LNG_Time, font, pen.Brush, (int)(picCurve.Width * 0.95) + 40, (int)(picCurve.Height * 0.9), format);
+                int inWindow = 0;
+                int centreIndex = 0;
+                // inWindow counts the records inside the visible window. centreIndex ends as the
+                // index of the last record at or before p_m_time.
                 for (int i = 0; i < x_record_count; i++)
                 {
-                    if (x_min_Time.AddSeconds((double)(i * x_Min_Interval)) >= date && x_min_Time.AddSeconds((double)(i * x_Min_Interval)) <= date2)
+                    if (x_min_Time.AddSeconds(i * x_Min_Interval) >= windowStart && x_min_Time.AddSeconds(i * x_Min_Interval) <= windowEnd)
                     {
-                        num4++;
+                        inWindow++;
                     }
-                    if (x_min_Time.AddSeconds((double)(i * x_Min_Interval)) <= p_m_time)
+                    if (x_min_Time.AddSeconds(i * x_Min_Interval) <= p_m_time)
                     {
-                        num5 = i;
+                        centreIndex = i;
                     }
                 }
-                int num6 = 0;
-                // num6 is the record stride between labels, chosen to give about ten labels across
-                // the window. Example: 250 records in view gives a stride of 25. With ten or fewer
-                // records in view, every record is a candidate.
-                if (num4 > 10)
+                int stride = 0;
+                // stride is the number of records between labels, chosen to give about ten labels
+                // across the window. Example: 250 records in view gives a stride of 25. With ten or
+                // fewer records in view, every record is a candidate.
+                if (inWindow > 10)
                 {
-                    num6 = num4 / 10;
+                    stride = inWindow / 10;
                 }
                 else
                 {
-                    num6 = 1;
+                    stride = 1;
                 }
-                int num7 = 0;
-                // Starting at num5 % num6 keeps the labelled records on a grid that passes through
-                // num5, the last record at or before p_m_time. The labels therefore stay put
-                // relative to the centre time when the view scrolls.
-                for (int i = num5 % num6; i < x_record_count; i += num6)
+                int lastLabelX = 0;
+                // Starting at centreIndex % stride keeps the labelled records on a grid that
+                // passes through centreIndex, the last record at or before p_m_time. The labels
+                // therefore stay put relative to the centre time when the view scrolls.
+                for (int i = centreIndex % stride; i < x_record_count; i += stride)
                 {
                     // This is the same time-to-pixel formula drawCurve uses, so the tick marks
                     // line up with the plotted points. The centre time p_m_time maps to the middle
                     // of the width, and each x_invertal seconds moves one unit of XWidth. Example:
                     // XWidth 100, x_invertal 60, width 800, a record 1500 s after p_m_time gives
                     // (50 + 25) * 8 = 600.
-                    int num8 = (int)(((float)(XWidth) / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, x_min_Time.AddSeconds((double)(i * x_Min_Interval)), Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)picCurve.Width / XWidth);
+                    int labelX = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, x_min_Time.AddSeconds(i * x_Min_Interval), Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * picCurve.Width / XWidth);
                     // A label is drawn only inside the plot's horizontal span, and only if it is
                     // more than 60 px right of the previous one, so date and time text never
-                    // overlaps. num7 == 0 lets the first label through.
-                    if (num8 >= (int)Math.Truncate((double)((float)picCurve.Width) * 0.05) && num8 <= (int)((double)((float)picCurve.Width) * 0.95) && (num8 - num7 > 60 || num7 == 0))
+                    // overlaps. lastLabelX == 0 lets the first label through.
+                    if (labelX >= (int)(picCurve.Width * 0.05) && labelX <= (int)(picCurve.Width * 0.95) && (labelX - lastLabelX > 60 || lastLabelX == 0))
                     {
-                        num7 = num8;
-                        if ((double)num8 > (double)picCurve.Width * 0.05 && (double)num8 < Math.Truncate((double)picCurve.Width * 0.95))
+                        lastLabelX = labelX;
+                        if (labelX > picCurve.Width * 0.05 && labelX < Math.Truncate(picCurve.Width * 0.95))
                         {
-                            graph_Frame.DrawLine(Pens.Black, num8, (int)((double)((float)picCurve.Height) * 0.9) + 5, num8, (int)((double)((float)picCurve.Height) * 0.905) + 5);
-                            graph_Frame.DrawString(Convert.ToDateTime(x_min_Time.AddSeconds((double)(i * x_Min_Interval))).ToString(Communal.datetype), font, pen.Brush, (float)((int)((double)num8 + 0.027 * (double)picCurve.Width)), (float)((int)((double)((float)picCurve.Height) * 0.91) + 2), format);
-                            graph_Frame.DrawString(Convert.ToDateTime(x_min_Time.AddSeconds((double)(i * x_Min_Interval))).ToString(Communal.timetype), font, pen.Brush, (float)((int)((double)num8 + 0.027 * (double)picCurve.Width)), (float)((int)((double)((float)picCurve.Height) * 0.94) + 2), format);
+                            graph_Frame.DrawLine(Pens.Black, labelX, (int)(picCurve.Height * 0.9) + 5, labelX, (int)(picCurve.Height * 0.905) + 5);
+                            graph_Frame.DrawString(x_min_Time.AddSeconds(i * x_Min_Interval).ToString(Communal.datetype), font, pen.Brush, (int)(labelX + 0.027 * picCurve.Width), (int)(picCurve.Height * 0.91) + 2, format);
+                            graph_Frame.DrawString(x_min_Time.AddSeconds(i * x_Min_Interval).ToString(Communal.timetype), font, pen.Brush, (int)(labelX + 0.027 * picCurve.Width), (int)(picCurve.Height * 0.94) + 2, format);
                         }
                     }
                 }
@@ -355,10 +355,10 @@ namespace RC_4H
         /// </summary>
         public void drawCurve(DataTable datatable, int key, Pen p_normalT, Pen p_normalH, Pen p_alarmTUp, Pen p_alarmTDown, Pen p_alarmH, Pen p_wrong, int condition)
         {
-            Point point = default(Point);
-            Point point2 = default(Point);
-            Point point3 = default(Point);
-            Point point4 = default(Point);
+            Point fromT = default(Point);
+            Point toT = default(Point);
+            Point fromH = default(Point);
+            Point toH = default(Point);
             try
             {
                 // The starting point comes from the first row, so the first segment has zero
@@ -368,36 +368,36 @@ namespace RC_4H
                 {
                     if (Convert.ToSingle(datatable.Rows[0]["temp"]) > Communal.maxT || Convert.ToSingle(datatable.Rows[0]["temp"]) < Communal.minT)
                     {
-                        point.X = (int)((XWidth / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)bmp_Curve.Width / XWidth);
-                        point.Y = (int)((double)((50f + (p_m_Y - Communal.Y_MinV) / y_invertal) * (float)bmp_Curve.Height / 100.0));
+                        fromT.X = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * bmp_Curve.Width / XWidth);
+                        fromT.Y = (int)((50f + (p_m_Y - Communal.Y_MinV) / y_invertal) * bmp_Curve.Height / 100.0);
                     }
                     else
                     {
-                        point.X = (int)((XWidth / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)bmp_Curve.Width / XWidth);
-                        point.Y = (int)((double)((50f + (p_m_Y - (float)datatable.Rows[0]["temp"]) / y_invertal) * (float)bmp_Curve.Height / 100.0));
+                        fromT.X = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * bmp_Curve.Width / XWidth);
+                        fromT.Y = (int)((50f + (p_m_Y - (float)datatable.Rows[0]["temp"]) / y_invertal) * bmp_Curve.Height / 100.0);
                     }
                     if (Convert.ToSingle(datatable.Rows[0]["hum"]) > Communal.maxH || Convert.ToSingle(datatable.Rows[0]["hum"]) < Communal.minH)
                     {
-                        point3.X = (int)((XWidth / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)bmp_Curve.Width / XWidth);
-                        point3.Y = (int)((double)((50f + (p_m_Y - Communal.Y_MinV) / y_invertal) * (float)bmp_Curve.Height / 100.0));
+                        fromH.X = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * bmp_Curve.Width / XWidth);
+                        fromH.Y = (int)((50f + (p_m_Y - Communal.Y_MinV) / y_invertal) * bmp_Curve.Height / 100.0);
                     }
                     else
                     {
-                        point3.X = (int)((XWidth / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)bmp_Curve.Width / XWidth);
-                        point3.Y = (int)((double)((50f + (p_m_Y - (float)datatable.Rows[0]["hum"]) / y_invertal) * (float)bmp_Curve.Height / 100.0));
+                        fromH.X = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * bmp_Curve.Width / XWidth);
+                        fromH.Y = (int)((50f + (p_m_Y - (float)datatable.Rows[0]["hum"]) / y_invertal) * bmp_Curve.Height / 100.0);
                     }
                 }
                 else if (condition == 2)
                 {
                     if (Convert.ToSingle(datatable.Rows[0]["temp"]) > Communal.maxT || Convert.ToSingle(datatable.Rows[0]["temp"]) < Communal.minT)
                     {
-                        point.X = (int)((XWidth / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)bmp_Curve.Width / XWidth);
-                        point.Y = (int)((double)((50f + (p_m_Y - Communal.Y_MinV) / y_invertal) * (float)bmp_Curve.Height / 100.0));
+                        fromT.X = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * bmp_Curve.Width / XWidth);
+                        fromT.Y = (int)((50f + (p_m_Y - Communal.Y_MinV) / y_invertal) * bmp_Curve.Height / 100.0);
                     }
                     else
                     {
-                        point.X = (int)((XWidth / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)bmp_Curve.Width / XWidth);
-                        point.Y = (int)((double)((50f + (p_m_Y - (float)datatable.Rows[0]["temp"]) / y_invertal) * (float)bmp_Curve.Height / 100.0));
+                        fromT.X = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * bmp_Curve.Width / XWidth);
+                        fromT.Y = (int)((50f + (p_m_Y - (float)datatable.Rows[0]["temp"]) / y_invertal) * bmp_Curve.Height / 100.0);
                     }
                 }
                 else if (condition == 3)
@@ -406,50 +406,50 @@ namespace RC_4H
                     {
                         if (Convert.ToSingle(datatable.Rows[0]["hum"]) > Communal.maxH || Convert.ToSingle(datatable.Rows[0]["hum"]) < Communal.minH)
                         {
-                            point3.X = (int)((XWidth / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)bmp_Curve.Width / XWidth);
-                            point3.Y = (int)((double)((50f + (p_m_Y - Communal.Y_MinV) / y_invertal) * (float)bmp_Curve.Height / 100.0));
+                            fromH.X = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * bmp_Curve.Width / XWidth);
+                            fromH.Y = (int)((50f + (p_m_Y - Communal.Y_MinV) / y_invertal) * bmp_Curve.Height / 100.0);
                         }
                         else
                         {
-                            point3.X = (int)((XWidth / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)bmp_Curve.Width / XWidth);
-                            point3.Y = (int)((double)((50f + (p_m_Y - (float)datatable.Rows[0]["hum"]) / y_invertal) * (float)bmp_Curve.Height / 100.0));
+                            fromH.X = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * bmp_Curve.Width / XWidth);
+                            fromH.Y = (int)((50f + (p_m_Y - (float)datatable.Rows[0]["hum"]) / y_invertal) * bmp_Curve.Height / 100.0);
                         }
                     }
                 }
                 else if (Convert.ToSingle(datatable.Rows[0]["temp"]) > Communal.maxT || Convert.ToSingle(datatable.Rows[0]["temp"]) < Communal.minT)
                 {
-                    point.X = (int)((XWidth / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)bmp_Curve.Width / XWidth);
-                    point.Y = (int)((double)((50f + (p_m_Y - Communal.Y_MinV) / y_invertal) * (float)bmp_Curve.Height / 100.0));
+                    fromT.X = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * bmp_Curve.Width / XWidth);
+                    fromT.Y = (int)((50f + (p_m_Y - Communal.Y_MinV) / y_invertal) * bmp_Curve.Height / 100.0);
                 }
                 else
                 {
-                    point.X = (int)((XWidth / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)bmp_Curve.Width / XWidth);
-                    point.Y = (int)((double)((50f + (p_m_Y - (float)datatable.Rows[0]["temp"]) / y_invertal) * (float)bmp_Curve.Height / 100.0));
+                    fromT.X = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[0]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * bmp_Curve.Width / XWidth);
+                    fromT.Y = (int)((50f + (p_m_Y - (float)datatable.Rows[0]["temp"]) / y_invertal) * bmp_Curve.Height / 100.0);
                 }
             }
             catch (Exception)
             {
                 // When the table is empty, or the first row cannot be read, the curve starts at
                 // the bottom-left corner of the plot area.
-                point.X = (int)((double)((float)bmp_Curve.Width) * 0.05);
-                point.Y = (int)(0.9 * (double)((float)bmp_Curve.Height));
-                point3.X = point.X;
-                point3.Y = point.Y;
+                fromT.X = (int)(bmp_Curve.Width * 0.05);
+                fromT.Y = (int)(0.9 * bmp_Curve.Height);
+                fromH.X = fromT.X;
+                fromH.Y = fromT.Y;
             }
             for (int i = 0; i <= datatable.Rows.Count - 1; i++)
             {
                 // X is set before the try block, so even a row whose values fail to convert still
                 // moves the pen along in time.
-                point2.X = (int)((XWidth / 2f + (float)DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[i]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * (float)bmp_Curve.Width / XWidth);
-                point4.X = point2.X;
+                toT.X = (int)((XWidth / 2f + DateAndTime.DateDiff(DateInterval.Second, p_m_time, (DateTime)datatable.Rows[i]["time"], Constants.vbSunday, Constants.vbFirstJan1) / x_invertal) * bmp_Curve.Width / XWidth);
+                toH.X = toT.X;
                 try
                 {
-                    point2.Y = (int)((double)((50f + (p_m_Y - (float)datatable.Rows[i]["temp"]) / y_invertal) * (float)bmp_Curve.Height / 100.0));
-                    // When humidity is null, point4.Y keeps the previous row's value, so the
+                    toT.Y = (int)((50f + (p_m_Y - (float)datatable.Rows[i]["temp"]) / y_invertal) * bmp_Curve.Height / 100.0);
+                    // When humidity is null, toH.Y keeps the previous row's value, so the
                     // humidity line stays flat across the gap.
                     if (datatable.Rows[i]["hum"].GetType() != typeof(DBNull))
                     {
-                        point4.Y = (int)((double)((50f + (p_m_Y - (float)datatable.Rows[i]["hum"]) / y_invertal) * (float)bmp_Curve.Height / 100.0));
+                        toH.Y = (int)((50f + (p_m_Y - (float)datatable.Rows[i]["hum"]) / y_invertal) * bmp_Curve.Height / 100.0);
                     }
                     if (condition == 1)
                     {
@@ -457,44 +457,44 @@ namespace RC_4H
                         // thick p_wrong pen. Its own value is never used for the line.
                         if ((float)datatable.Rows[i]["temp"] > Communal.maxT || (float)datatable.Rows[i]["temp"] < Communal.minT)
                         {
-                            point2.Y = point.Y;
-                            graph_Curve.DrawLine(p_wrong, point, point2);
+                            toT.Y = fromT.Y;
+                            graph_Curve.DrawLine(p_wrong, fromT, toT);
                         }
                         else if ((float)datatable.Rows[i]["temp"] >= Communal.DicInformation[key].UplimitT)
                         {
-                            graph_Curve.DrawLine(p_alarmTUp, point, point2);
+                            graph_Curve.DrawLine(p_alarmTUp, fromT, toT);
                         }
                         else if ((float)datatable.Rows[i]["temp"] <= Communal.DicInformation[key].DownlimitT)
                         {
-                            graph_Curve.DrawLine(p_alarmTDown, point, point2);
+                            graph_Curve.DrawLine(p_alarmTDown, fromT, toT);
                         }
                         else
                         {
-                            graph_Curve.DrawLine(p_normalT, point, point2);
+                            graph_Curve.DrawLine(p_normalT, fromT, toT);
                         }
                         if (datatable.Rows[i]["hum"].GetType() != typeof(DBNull))
                         {
-                            graph_Curve.DrawLine(p_normalH, point3, point4);
+                            graph_Curve.DrawLine(p_normalH, fromH, toH);
                         }
                     }
                     else if (condition == 2)
                     {
                         if ((float)datatable.Rows[i]["temp"] > Communal.maxT || (float)datatable.Rows[i]["temp"] < Communal.minT)
                         {
-                            point2.Y = point.Y;
-                            graph_Curve.DrawLine(p_wrong, point, point2);
+                            toT.Y = fromT.Y;
+                            graph_Curve.DrawLine(p_wrong, fromT, toT);
                         }
                         else if ((float)datatable.Rows[i]["temp"] >= Communal.DicInformation[key].UplimitT)
                         {
-                            graph_Curve.DrawLine(p_alarmTUp, point, point2);
+                            graph_Curve.DrawLine(p_alarmTUp, fromT, toT);
                         }
                         else if ((float)datatable.Rows[i]["temp"] <= Communal.DicInformation[key].DownlimitT)
                         {
-                            graph_Curve.DrawLine(p_alarmTDown, point, point2);
+                            graph_Curve.DrawLine(p_alarmTDown, fromT, toT);
                         }
                         else
                         {
-                            graph_Curve.DrawLine(p_normalT, point, point2);
+                            graph_Curve.DrawLine(p_normalT, fromT, toT);
                         }
                         // The ToString check keeps a null "mark" from reaching the bool cast.
                         // Event markers are full-height vertical lines and are drawn only when a
@@ -503,7 +503,7 @@ namespace RC_4H
                         {
                             using (Pen pen = new Pen(Communal.SpecialEvent_color, 1f))
                             {
-                                graph_Curve.DrawLine(pen, point2.X, (int)((double)((float)picCurve.Height) * 0.1) - 5, point2.X, (int)((double)((float)picCurve.Height) * 0.9) + 5);
+                                graph_Curve.DrawLine(pen, toT.X, (int)(picCurve.Height * 0.1) - 5, toT.X, (int)(picCurve.Height * 0.9) + 5);
                             }
                         }
                     }
@@ -513,39 +513,39 @@ namespace RC_4H
                         {
                             if ((float)datatable.Rows[i]["hum"] > Communal.maxH || (float)datatable.Rows[i]["hum"] < Communal.minH)
                             {
-                                point4.Y = point3.Y;
-                                graph_Curve.DrawLine(p_wrong, point3, point4);
+                                toH.Y = fromH.Y;
+                                graph_Curve.DrawLine(p_wrong, fromH, toH);
                             }
                             else if ((float)datatable.Rows[i]["hum"] >= Communal.DicInformation[key].UplimitT)
                             {
-                                graph_Curve.DrawLine(p_alarmH, point3, point4);
+                                graph_Curve.DrawLine(p_alarmH, fromH, toH);
                             }
                             else if ((float)datatable.Rows[i]["hum"] <= Communal.DicInformation[key].DownlimitT)
                             {
-                                graph_Curve.DrawLine(p_alarmH, point3, point4);
+                                graph_Curve.DrawLine(p_alarmH, fromH, toH);
                             }
                             else
                             {
-                                graph_Curve.DrawLine(p_normalH, point3, point4);
+                                graph_Curve.DrawLine(p_normalH, fromH, toH);
                             }
                         }
                     }
                     else if ((float)datatable.Rows[i]["temp"] > Communal.maxT || (float)datatable.Rows[i]["temp"] < Communal.minT)
                     {
-                        point2.Y = point.Y;
-                        graph_Curve.DrawLine(p_wrong, point, point2);
+                        toT.Y = fromT.Y;
+                        graph_Curve.DrawLine(p_wrong, fromT, toT);
                     }
                     else if ((float)datatable.Rows[i]["temp"] >= Communal.DicInformation[key].UplimitT)
                     {
-                        graph_Curve.DrawLine(p_alarmTUp, point, point2);
+                        graph_Curve.DrawLine(p_alarmTUp, fromT, toT);
                     }
                     else if ((float)datatable.Rows[i]["temp"] <= Communal.DicInformation[key].DownlimitT)
                     {
-                        graph_Curve.DrawLine(p_alarmTDown, point, point2);
+                        graph_Curve.DrawLine(p_alarmTDown, fromT, toT);
                     }
                     else
                     {
-                        graph_Curve.DrawLine(p_normalT, point, point2);
+                        graph_Curve.DrawLine(p_normalT, fromT, toT);
                     }
                 }
                 catch (Exception)
@@ -553,10 +553,10 @@ namespace RC_4H
                 }
                 // The current point becomes the start of the next segment for every row, including
                 // rows whose drawing threw, so later segments always connect to something.
-                point.X = point2.X;
-                point.Y = point2.Y;
-                point3.X = point4.X;
-                point3.Y = point4.Y;
+                fromT.X = toT.X;
+                fromT.Y = toT.Y;
+                fromH.X = toH.X;
+                fromH.Y = toH.Y;
             }
             // The pens are made by drawChart for this one call.
             p_normalT.Dispose(); p_normalH.Dispose(); p_alarmTUp.Dispose(); p_alarmTDown.Dispose(); p_alarmH.Dispose(); p_wrong.Dispose();
