@@ -77,7 +77,7 @@ namespace RC_4H
                         {
                             return;
                         }
-                        tmpMiddleID = (int)((tmpMinID + tmpMaxID) / 2);
+                        tmpMiddleID = (tmpMinID + tmpMaxID) / 2;
                         if (curDrawTime > (DateTime)Communal.Dic_GetPar[0].RecordDT.Rows[tmpMiddleID]["time"])
                         {
                             tmpMinID = tmpMiddleID;
@@ -604,9 +604,8 @@ namespace RC_4H
                         XWidth = 100;
                     }
                     p_m_time = x_min_Time.AddSeconds(tmp_Fen / 2);
-                    // tmp_Fen / XScaleValue is integer division if XScaleValue is an int, so the
-                    // seconds per step are truncated before Round. Example: 1000 s / 90 gives 11.
-                    x_invertal = (float)Math.Round((double)(tmp_Fen / XScaleValue), 2);
+                    // The seconds per step, to two decimals. Example: 1000 s / 90 gives 11.11.
+                    x_invertal = (float)Math.Round(tmp_Fen / XScaleValue, 2);
 
                 }
                 //以下代码处理Y轴
@@ -661,20 +660,20 @@ namespace RC_4H
                 // also take the axis from them.
                 for (j = 0; j < Communal.Dic_GetPar.Count; j++)
                 {
-                    if (y_max < (float)(Communal.Dic_GetPar[j].Sgl_maxT))
+                    if (y_max < Communal.Dic_GetPar[j].Sgl_maxT)
                     {
-                        y_max = (float)(Communal.Dic_GetPar[j].Sgl_maxT);
+                        y_max = Communal.Dic_GetPar[j].Sgl_maxT;
                         Communal.statisticalMaxT = Communal.Dic_GetPar[j].MaxVTime;
                         Communal.statisticalMaxSerial = Communal.Dic_GetPar[j].ProduceCode + Communal.Dic_GetPar[j].SerialNum;
                     }
-                    if (y_min > (float)(Communal.Dic_GetPar[j].Sgl_minT))
+                    if (y_min > Communal.Dic_GetPar[j].Sgl_minT)
                     {
-                        y_min = (float)(Communal.Dic_GetPar[j].Sgl_minT);
+                        y_min = Communal.Dic_GetPar[j].Sgl_minT;
                         Communal.statisticalMinT = Communal.Dic_GetPar[j].MinVTime;
                         Communal.statisticalMinSerial = Communal.Dic_GetPar[j].ProduceCode + Communal.Dic_GetPar[j].SerialNum;
                     }
-                    y_avg = y_avg + (float)(Communal.Dic_GetPar[j].Sgl_averageT) * Communal.Dic_GetPar[j].ActualNumber;
-                    y_avgTem = y_avgTem + (float)Communal.Dic_GetPar[j].ActualNumber;
+                    y_avg = y_avg + Communal.Dic_GetPar[j].Sgl_averageT * Communal.Dic_GetPar[j].ActualNumber;
+                    y_avgTem = y_avgTem + Communal.Dic_GetPar[j].ActualNumber;
                     Communal.Y_MaxV = y_max;
                     Communal.Y_MinV = y_min;
                 }

@@ -209,19 +209,19 @@ namespace RC_4H
                         TextBox8.Text = Comm.StartTime.ToString(Communal.datetype + " " + Communal.timetype);
                         // Bytes 29 and 30 hold the recorded count. The actual stop is start plus
                         // count × interval, e.g. 300 records at 60 s gives 5 h.
-                        int num = Comm.property[29] * 256 + Comm.property[30];
-                        DateTime afterTime = Comm.StartTime.AddSeconds(Communal.Interval * num);
+                        int recorded = Comm.property[29] * 256 + Comm.property[30];
+                        DateTime afterTime = Comm.StartTime.AddSeconds(Communal.Interval * recorded);
                         TextBox14.Text = Comm.StartTime.AddSeconds(Convert.ToInt32(TextBox2.Text) * Communal.Interval).ToString(Communal.datetype + " " + Communal.timetype);
                         TextBox15.Text = afterTime.ToString(Communal.datetype + " " + Communal.timetype);
                         break;
                     case 3:
                         // The delay is in hours and is added to the expected stop, so 1.5 h adds
                         // 5400 s.
-                        double num2 = (double)dtpDelay.Value * 3600;
+                        double delaySeconds = (double)dtpDelay.Value * 3600;
                         TextBox7.Text = Language.LNG_DelayStart;
                         TextBox8.Text = Comm.StartTime.ToString(Communal.datetype + " " + Communal.timetype);
                        
-                        TextBox14.Text = Comm.StartTime.AddSeconds(Convert.ToInt32(TextBox2.Text) * interval + num2).ToString(Communal.datetype + " " + Communal.timetype);
+                        TextBox14.Text = Comm.StartTime.AddSeconds(Convert.ToInt32(TextBox2.Text) * interval + delaySeconds).ToString(Communal.datetype + " " + Communal.timetype);
                         TextBox15.Text = Language.LNG_NotStopped;
                         break;
                 }

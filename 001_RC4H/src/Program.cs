@@ -17,7 +17,6 @@ namespace RC_4H
             // The mutex name is the per-user app data path with backslashes replaced by
             // underscores, because kernel object names treat backslash as a namespace separator.
             Mutex run = new Mutex(true, Application.UserAppDataPath.Replace("\\", "_"), out runone);
-            Process[] aa = System.Diagnostics.Process.GetProcesses();//获取程序所有进程集合
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
