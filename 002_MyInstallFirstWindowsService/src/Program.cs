@@ -22,9 +22,7 @@ namespace MyInstallFirstWindowsService
 
             //安装工具所在地址
             string installutilPath = strDiskPath + @"WINDOWS\Microsoft.NET\Framework\v4.0.30319\InstallUtil.exe";
-            string serverPath = string.Empty;
-
-            serverPath = Application.StartupPath + "\\RCWinServeice.exe";
+            string serverPath = Application.StartupPath + "\\RCWinServeice.exe";
 
             // The quotes keep paths that contain spaces as single arguments to InstallUtil.
             string cmdInstallService = string.Format("\"{0}\"  \"{1}\"", installutilPath, serverPath);
@@ -118,7 +116,7 @@ namespace MyInstallFirstWindowsService
             p.StandardInput.AutoFlush = true;
             for (int i = 0; i < cmd.Length; i++)
             {
-                p.StandardInput.WriteLine(cmd[i].ToString());
+                p.StandardInput.WriteLine(cmd[i]);
             }
             // Without "exit", cmd keeps waiting for more input, its output never ends, and
             // ReadToEnd never returns.

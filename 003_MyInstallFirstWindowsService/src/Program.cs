@@ -17,9 +17,7 @@ namespace MyInstallFirstWindowsService
             // "C:\" from "C:\Windows\system32".
             string windowsDisk = Environment.SystemDirectory.Substring(0, 3);//探索Windows的盘符
             string InstallService = windowsDisk + @"WINDOWS\Microsoft.NET\Framework\v4.0.30319\InstallUtil.exe";
-            string serviceName = string.Empty;
-            serviceName = Application.StartupPath + "\\RCWinServeice.exe";
-            string up = string.Format("{0}  {1}", InstallService, serviceName);
+            string serviceName = Application.StartupPath + "\\RCWinServeice.exe";
 
             // The quotes keep paths that contain spaces as single arguments; -U runs the installer
             // tool in uninstall mode.
@@ -73,7 +71,7 @@ namespace MyInstallFirstWindowsService
             p.StandardInput.AutoFlush = true;
             for (int i = 0; i < cmd.Length; i++)
             {
-                p.StandardInput.WriteLine(cmd[i].ToString()); //循环执行传过来的CMD 命令数组
+                p.StandardInput.WriteLine(cmd[i]); //循环执行传过来的CMD 命令数组
             }
             // The exit line ends the shell once the commands finish; without it ReadToEnd below
             // would wait forever on an open cmd.exe.
