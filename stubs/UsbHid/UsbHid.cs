@@ -71,7 +71,7 @@ namespace RC12
         /// </summary>
         public static int searchDevice(ushort vid, ushort pid)
         {
-            if (vid != 0x0483 || pid != 0x5750 || !File.Exists(file)) return -1;
+            if (vid != VID || pid != PID || !File.Exists(file)) return -1;
             try
             {
                 load();
