@@ -590,7 +590,7 @@ namespace RC_4H
                 float temp = Convert.ToSingle(r["temp"]);
                 DateTime time = (DateTime)r["time"];
                 rows[k] = new DataGridViewRow();
-                rows[k].CreateCells(dgv, r["id"], time.ToString(Communal.datetype, dtfi), time.ToString(Communal.timetype, dtfi), r["hum"], r["mark"], temp);
+                rows[k].CreateCells(dgv, r["id"], time.Date, time.TimeOfDay, r["hum"], r["mark"], temp);
                 if (k == 0)
                 {
                     para.Dt_beginTime = time;

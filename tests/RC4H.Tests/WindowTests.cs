@@ -126,6 +126,15 @@ namespace RC4H.Tests
                 TestSupport.Call(frm, "tim_Cruve_Tick", frm, EventArgs.Empty);
                 Communal.datetype = "yyyy-MM-dd";
                 Assert.Equal("06/05/2024 07:04:00", frm.lb_TiggeredDown.Text);
+
+                // A custom date format of "%" is valid only beside the time format; the summary still comes.
+                Communal.datetype = "%";
+                Communal.timetype = "HH:mm";
+                Exception error = Record.Exception(() => TestSupport.Call(frm, "InitializeDGV", 0));
+                Communal.datetype = "yyyy-MM-dd";
+                Communal.timetype = "HH:mm:ss";
+                Assert.Null(error);
+                Assert.Equal(" 07:04", p.FirstTiggeredDown);
             }
         }
 
